@@ -1,0 +1,7 @@
+using CustomDataTypes;
+using System.Collections.Generic;
+
+namespace Spotter
+{
+    public class Connections : Dictionary<string, IConnection> { }
+}

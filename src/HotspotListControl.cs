@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+
+namespace Spotter {
+    /// <summary>
+    /// List of hotspots that does not react to arrow keys unless the mouse is over it.
+    /// </summary>
+    class HotspotListControl: ListView {
+        public HotspotListControl() {
+        }
+
+        private bool _isFocused;
+
+        protected override bool HandleNavKeys(Keys key_data) {
+            var parentClientCoord = PointToClient(MousePosition);
+            // With the cursor outside the control, arrow keys are reported as handled so the
+            // selection does not change.
+            if (!(parentClientCoord.X >= 0 && parentClientCoord.Y >= 0 && parentClientCoord.X <= Width && parentClientCoord.Y <= Height)) {
+                if (key_data == Keys.Left ||
+                    key_data == Keys.Up ||
+                    key_data == Keys.Right ||
+                    key_data == Keys.Down)
+                    return true;
+            }
+
+            return base.HandleNavKeys(key_data);
+        }
+
+        private void OnCustomMouseEnter(object sender, EventArgs e) {
+            _isFocused = true;
+        }
+
+        private void OnCustomMouseLeave(object sender, EventArgs e) {
+            _isFocused = false;
+        }
+    }
+}
