@@ -1,4 +1,3 @@
-using CustomDataTypes;
 using System.Collections.Generic;
 
 namespace Spotter

@@ -70,7 +70,7 @@ namespace Spotter
             return result;
         }
 
-        public static bool ShowAndResult(IWin32Window parent, string message, MessageType type, bool choice)
+        public static bool ShowAndResult(IWin32Window parent, string message, MessageType type, bool choice = false)
         {
             CustomMessageForm mes = new CustomMessageForm(message, type, choice);
             return mes.ShowDialog(parent) != DialogResult.Cancel;

@@ -11,7 +11,11 @@ namespace Spotter {
 
         private bool _isFocused;
 
-        protected override bool HandleNavKeys(Keys key_data) {
+        public override bool PreProcessMessage(ref Message msg) {
+            const int WM_KEYDOWN = 0x100;
+            if (msg.Msg != WM_KEYDOWN)
+                return base.PreProcessMessage(ref msg);
+            Keys key_data = (Keys)(int)msg.WParam | ModifierKeys;
             var parentClientCoord = PointToClient(MousePosition);
             // With the cursor outside the control, arrow keys are reported as handled so the
             // selection does not change.
@@ -23,7 +27,7 @@ namespace Spotter {
                     return true;
             }
 
-            return base.HandleNavKeys(key_data);
+            return base.PreProcessMessage(ref msg);
         }
 
         private void OnCustomMouseEnter(object sender, EventArgs e) {

@@ -89,6 +89,7 @@ namespace Spotter
             _uiMarkBrdFillTrack.Value = watermark.BorderColor.A;
             _uiMarkBrdColorLbl.BackColor = watermark.BorderColor;
             _uiMarkBlurTrack.Value = (int)watermark.Blur;
+            _uiMarkRotateTrack.Value = (int)watermark.Angle;
 
             UpdateLabelText(_uiMarkBrdLbl, (int)_currTextWatermark.Border);
             UpdateLabelText(_uiMarkBlurLbl, (int)_currTextWatermark.Blur);
@@ -162,7 +163,7 @@ namespace Spotter
                 Image resized = GetResizedImage(img, IMAGE_THUMB_BOXSIZE, !string.IsNullOrEmpty(imgProp.Label) || (imgProp.Delay > 0));
 
                 // The image list uses one size for all images, so the first thumbnail fixes it
-                // until the flag is reset when the last row is deleted.
+                // until the flag is reset when the last image or row is deleted.
                 if (_imageListThumbSizeSet == false)
                 {
                     _uiImageList.ImageSize = new Size(resized.Width, resized.Height);
@@ -490,7 +491,7 @@ namespace Spotter
             // image.
             if (_project.ImageVault.DrawingImages.Count <= 0)
             {
-                _imageListThumbSizeSet = true;
+                _imageListThumbSizeSet = false;
                 SetValuesChanged(NotifyMessages.PaneMessages.AllImagesRemoved);
             }
             else
@@ -559,11 +560,13 @@ namespace Spotter
                 _project.ImageRowCount = _project.ImageVault.ImageRowCount;
                 UpdateImageRowTabLayout();
                 int oldRowCount = _uiCurrRowCombo.Items.Count;
-                for (int idx = 0; idx < form.Number; ++idx)
+                // One entry per row the vault really has: it adds no rows when the folder holds
+                // fewer images than rows were asked for.
+                while (_uiCurrRowCombo.Items.Count < _project.ImageRowCount)
                 {
                     _uiCurrRowCombo.Items.Add(_uiCurrRowCombo.Items.Count + 1);
                 }
-                if (oldRowCount == 0)
+                if (oldRowCount == 0 && _uiCurrRowCombo.Items.Count > 0)
                 {
                     _uiCurrRowCombo.SelectedIndex = 0;
                 }
@@ -729,6 +732,50 @@ namespace Spotter
             temporary2.Selected = true;
         }
 
+        /// <summary>
+        /// Rows and their images can be edited only while the project has at least one row.
+        /// </summary>
+        private void UpdateImageRowTabLayout()
+        {
+            bool hasRows = _project != null && _project.ImageRowCount > 0;
+            foreach (Control control in new Control[] { _uiCurrRowCombo, _uiRowDeleteBtn, _uiListView, _uiImgAddBtn,
+                _uiImgReplaceBtn, _uiImgDeleteBtn, _uiImgSelectAllBtn, _uiImgMoveUpBtn, _uiImgMoveDownBtn })
+            {
+                control.Enabled = hasRows;
+            }
+        }
+
+        private void ClearImageList(ListView listView, ImageList imageList)
+        {
+            listView.Items.Clear();
+            foreach (Image img in imageList.Images)
+            {
+                img.Dispose();
+            }
+            imageList.Images.Clear();
+        }
+
+        /// <summary>
+        /// Returns a new bitmap that fits in a boxSize square with the aspect ratio kept. A marked
+        /// frame, one with a label or a delay, gets a small dot in its top right corner.
+        /// </summary>
+        private Image GetResizedImage(Image img, int boxSize, bool marked = false)
+        {
+            // A 1200 by 800 frame in a 96 box gives 96 by 64.
+            float scale = Math.Min((float)boxSize / img.Width, (float)boxSize / img.Height);
+            Bitmap resized = new Bitmap(Math.Max(1, (int)(img.Width * scale)), Math.Max(1, (int)(img.Height * scale)), PixelFormat.Format32bppArgb);
+            using (Graphics g = Graphics.FromImage(resized))
+            {
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.DrawImage(img, 0, 0, resized.Width, resized.Height);
+                if (marked)
+                {
+                    g.FillEllipse(Brushes.OrangeRed, resized.Width - 10, 2, 8, 8);
+                }
+            }
+            return resized;
+        }
+
         private void AddEmptyRows(int addRowCount)
         {
             _project.ImageVault.AddEmptyRows(addRowCount);
@@ -800,6 +847,11 @@ namespace Spotter
 
         #region Windows Form Designer generated code
 
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
@@ -811,6 +863,114 @@ namespace Spotter
             }
             base.Dispose(disposing);
         }
+
+        private System.Windows.Forms.ImageList _uiImageList;
+        private System.Windows.Forms.TabControl _uiTabControl;
+        private System.Windows.Forms.TabPage _uiToolsTab;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private LabelButton _uiLockPathBtn;
+        private LabelButton _uiPropPathToCurentBtn;
+        private LabelButton _uiPropPathToAllBtn;
+        private LabelButton _uiInversePathBtn;
+        private LabelButton _uiDeletePathBtn;
+        private System.Windows.Forms.ListView _uiPathList;
+        private System.Windows.Forms.ColumnHeader columnHeader1;
+        private System.Windows.Forms.ImageList _uiPathIconList;
+        private System.Windows.Forms.Button _uiSimplePathBtn;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private LabelButton _uiCropScaleLabel;
+        private LabelButton _uiPlusCropMaxBtn;
+        private System.Windows.Forms.Button _uiCropReset;
+        private System.Windows.Forms.Label _uiCropFillColorLbl;
+        private System.Windows.Forms.CheckBox _uiLockSlidersCheck;
+        private System.Windows.Forms.TrackBar _uiBottomCropTrack;
+        private System.Windows.Forms.TrackBar _uiTopCropTrack;
+        private System.Windows.Forms.TrackBar _uiRightCropTrack;
+        private System.Windows.Forms.TrackBar _uiLeftCropTrack;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label _uiResizePercentLbl;
+        private System.Windows.Forms.TrackBar _uiScaleTrack;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.CheckBox _uiPreviewEditsCheck;
+        private System.Windows.Forms.CheckBox _uiApplyAllEditsCheck;
+        private System.Windows.Forms.GroupBox groupBox8;
+        private System.Windows.Forms.Label _uiBackColorWhiteLbl;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label _uiLevelsWhitesLbl;
+        private System.Windows.Forms.TrackBar _uiLevelsWhitesTrack;
+        private System.Windows.Forms.Label _uiLevelsMidLbl;
+        private System.Windows.Forms.TrackBar _uiLevelsMidTrack;
+        private System.Windows.Forms.Label _uiLevelsBlacksLbl;
+        private System.Windows.Forms.TrackBar _uiLevelsBlacksTrack;
+        private System.Windows.Forms.GroupBox groupBox7;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label _uiColorBlueLbl;
+        private System.Windows.Forms.TrackBar _uiColorBlueTrack;
+        private System.Windows.Forms.Label _uiColorGreenLbl;
+        private System.Windows.Forms.TrackBar _uiColorGreenTrack;
+        private System.Windows.Forms.Label _uiColorRedLbl;
+        private System.Windows.Forms.TrackBar _uiColorRedTrack;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.CheckBox _uiSharpnessPreviewCheck;
+        private System.Windows.Forms.Label _uiSharpnessLbl;
+        private System.Windows.Forms.TrackBar _uiSharpnessTrack;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Label _uiContrastLbl;
+        private System.Windows.Forms.TrackBar _uiContrastTrack;
+        private System.Windows.Forms.GroupBox groupBox5;
+        private System.Windows.Forms.Label _uiBrighnessLbl;
+        private System.Windows.Forms.TrackBar _uiBrightnessTrack;
+        private System.Windows.Forms.Button _uiDiscardBtn;
+        private System.Windows.Forms.Button _uiApplyBtn;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.Button _uiMarkImageNewBtn;
+        private System.Windows.Forms.PictureBox _uiImageMarkPicBox;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.Label _uiMarkAngleLbl;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TrackBar _uiMarkRotateTrack;
+        private System.Windows.Forms.Button _uiMarkTextNewBtn;
+        private System.Windows.Forms.LinkLabel _uiMarkFontBtn;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label _uiMarkBlurLbl;
+        private System.Windows.Forms.Label _uiMarkBrdLbl;
+        private System.Windows.Forms.Label _uiMarkSizeLbl;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TrackBar _uiMarkBlurTrack;
+        private System.Windows.Forms.Label _uiMarkBrdColorLbl;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TrackBar _uiMarkBrdFillTrack;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TrackBar _uiMarkBrdTrack;
+        private System.Windows.Forms.Label _uiMarkColorLbl;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TrackBar _uiMarkFillTrack;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TrackBar _uiMarkSizeTrack;
+        private System.Windows.Forms.TextBox _uiMarkEdit;
+        private System.Windows.Forms.CheckBox _uiHideMarksCheck;
+        private System.Windows.Forms.CheckBox _uiDisableMarkCheck;
+        private System.Windows.Forms.TabPage _uiTabPageRow;
+        private LabelButton _uiRowAddExtBtn;
+        private LabelButton _uiImgMoveDownBtn;
+        private LabelButton _uiImgSelectAllBtn;
+        private LabelButton _uiImgReplaceBtn;
+        private LabelButton _uiImgDeleteBtn;
+        private LabelButton _uiImgAddBtn;
+        private LabelButton _uiImgMoveUpBtn;
+        private System.Windows.Forms.Panel _uiRowSelectionGroup2;
+        private LabelButton _uiStartStopMonBtn;
+        private LabelButton _uiMonFolderBtn;
+        private LabelButton _uiRowDeleteBtn;
+        private System.Windows.Forms.ComboBox _uiCurrRowCombo;
+        private System.Windows.Forms.ListView _uiListView;
+        private System.Windows.Forms.FontDialog _uiFontDlg;
+        private System.Windows.Forms.ToolTip _uiTooltip;
         #endregion
     }
 }

@@ -430,7 +430,6 @@ namespace Spotter
             this._uiTopCropTrack.TabIndex = 1;
             this._uiTopCropTrack.TickFrequency = 50;
             this._uiTopCropTrack.TickStyle = System.Windows.Forms.TickStyle.None;
-            this._uiTopCropTrack.ReversedFocus = true;
             this._uiTopCropTrack.Scroll += new System.EventHandler(this.OnTopCropTrackScroll);
             // 
             // _uiRightCropTrack
@@ -459,7 +458,6 @@ namespace Spotter
             this._uiLeftCropTrack.TabIndex = 2;
             this._uiLeftCropTrack.TickFrequency = 50;
             this._uiLeftCropTrack.TickStyle = System.Windows.Forms.TickStyle.None;
-            this._uiLeftCropTrack.ReversedFocus = true;
             this._uiLeftCropTrack.Scroll += new System.EventHandler(this.OnLeftCropTrackScroll);
             // 
             // groupBox1
@@ -1330,6 +1328,7 @@ namespace Spotter
             this._uiMarkEdit.TabIndex = 0;
             this._uiMarkEdit.BackColor = ThemeHelpers.THEME.Color_ListViewBack;
             this._uiMarkEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnTextMarkEditKeyUp);
+            this._uiMarkEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnMarkEditKeyUp);
             // 
             // _uiHideMarksCheck
             // 

@@ -7,6 +7,185 @@ namespace Spotter
 {
   internal partial class ImagePane : UserControl, IConfigPane, IParentNotify
   {
+    // Thumbnails fit in a square of this size; the image list takes at most 256.
+    private const int IMAGE_THUMB_BOXSIZE = 96;
+
+    // The designer does not create this dialog, so it is made here.
+    private OpenFileDialog _uiOpenFileDialog = new OpenFileDialog();
+    private Project _project;
+    private ImageVault _imageVault;
+    private bool _initialized;
+
+    private ImageEffectBrighness _brightnessEffect;
+    private ImageEffectContrast _contrastEffect;
+    private ImageEffectColorBalance _colorBalanceEffect;
+    private ImageEffectSharpen _sharpnessEffect;
+    private ImageEffectLevels _levlesEffect;
+    private ImageEffectBackColor _backColorEffect;
+    private ImageEffectPath _pathEffect;
+    // Black 1, white 255 and mid 128 give a factor of 2, so it starts there. MaintainMidPoint
+    // divides by it.
+    private float _levelsMidRangeFactor = 2.0f;
+
+    private TextWatermark _currTextWatermark;
+    private ImageWatermark _currImageWatermark;
+
+    private bool _applyToAllFlag;
+    private bool _applyToAllVisible;
+    private bool _applyToAllLastResult;
+    private bool _imageListThumbSizeSet;
+    private bool _blockRowComboChangeEvent;
+    private bool _monitorOn;
+    private string _monitorFolder = string.Empty;
+    private string _currentImageFileName;
+    private System.Threading.Thread _thumbLoadingThread;
+
+    public event PaneValuesChanged ValuesChanged;
+    public event Action<int> ImageChanged;
+
+    public ImagePane()
+    {
+      InitializeComponent();
+    }
+
+    public string Type { get { return "ImagePane"; } }
+
+    public void Init(Project project)
+    {
+      // The main form calls this on every selection of the tab, so the pane is filled only once
+      // per project.
+      if (_initialized && _project == project)
+      {
+        return;
+      }
+      ResetAll();
+      _project = project;
+      _imageVault = project.ImageVault;
+
+      _blockRowComboChangeEvent = true;
+      for (int rowIdx = 0; rowIdx < _project.ImageRowCount; ++rowIdx)
+      {
+        _uiCurrRowCombo.Items.Add(rowIdx + 1);
+      }
+      if (_uiCurrRowCombo.Items.Count > 0)
+      {
+        _uiCurrRowCombo.SelectedIndex = _imageVault.CurrentRowIndex;
+      }
+      _blockRowComboChangeEvent = false;
+      LoadImageThumbnails();
+      LoadEffects();
+      LoadWatermarks();
+
+      _uiPreviewEditsCheck.Checked = _project.PreviewEffects;
+      _uiApplyAllEditsCheck.Checked = _project.ApplyEffectsToAll;
+      _uiHideMarksCheck.Checked = _project.HideWatermarks;
+      _uiDisableMarkCheck.Checked = _project.LockWatermarks;
+      _uiScaleTrack.Value = (int)Math.Round(_project.ImageScale * 100.0f);
+      UpdateLabelText(_uiResizePercentLbl, _uiScaleTrack.Value, true);
+      // The ranges are set first, so the stored margins fit. See OnLeftCropTrackScroll for the
+      // signs.
+      UpdateCropSlidersMaxMin();
+      _uiLeftCropTrack.Value = _project.CropMargins.Left;
+      _uiRightCropTrack.Value = -_project.CropMargins.Right;
+      _uiTopCropTrack.Value = -_project.CropMargins.Top;
+      _uiBottomCropTrack.Value = _project.CropMargins.Bottom;
+      _uiCropFillColorLbl.BackColor = _project.CropFillColor;
+      _uiCropFillColorLbl.Text = _project.CropFillColor.A == 0 ? "No Fill" : string.Empty;
+
+      UpdateImageRowTabLayout();
+      EnableEditControls(true);
+      _initialized = true;
+    }
+
+    public void SetCurrentImage(int imageIndex, string imageName)
+    {
+      // Only the name is kept, for copying a path to the current image. ImageChanged is not raised
+      // here, because the main form calls this after it has switched the image.
+      _currentImageFileName = imageName;
+    }
+
+    public void Save()
+    {
+      // Every control writes straight into the project, so there is nothing left to save.
+    }
+
+    public void ResetAll()
+    {
+      // The main form may call this before any project was loaded.
+      if (_project != null)
+      {
+        StopMonitor();
+      }
+      _monitorFolder = string.Empty;
+      _uiTooltip.SetToolTip(_uiStartStopMonBtn, _monitorFolder);
+      _uiStartStopMonBtn.Enabled = false;
+      _blockRowComboChangeEvent = true;
+      _uiCurrRowCombo.Items.Clear();
+      _blockRowComboChangeEvent = false;
+      ClearImageList(_uiListView, _uiImageList);
+      _uiPathList.Items.Clear();
+      RemoveAllEffects(false);
+      _uiBackColorWhiteLbl.Image = null;
+      _pathEffect = null;
+      _currTextWatermark = null;
+      _currImageWatermark = null;
+      _uiImageMarkPicBox.Image = null;
+      _project = null;
+      _imageVault = null;
+      _imageListThumbSizeSet = false;
+      _initialized = false;
+
+      UpdateImageRowTabLayout();
+      EnableEditControls(false);
+      UpdateTextWatermarkControls(false);
+      EnabledApplyControls(false);
+      CheckEnablePathToolbar();
+    }
+
+    public void ResetInitialized()
+    {
+      // The pane is rebuilt on its next Init.
+      _initialized = false;
+    }
+
+    private void SetValuesChanged(NotifyMessages.PaneMessages message)
+    {
+      ValuesChanged?.Invoke(this, message);
+    }
+
+    private void SetImageChanged(int index)
+    {
+      // The item is selected and scrolled into view, then the main form draws that image.
+      if (index >= 0 && index < _uiListView.Items.Count)
+      {
+        _uiListView.Items[index].Selected = true;
+        _uiListView.Items[index].EnsureVisible();
+      }
+      ImageChanged?.Invoke(index);
+    }
+
+    private void EnableEditControls(bool enable)
+    {
+      // The designer disables the tools and filters controls until a project is loaded.
+      foreach (Control control in new Control[] { _uiScaleTrack, _uiLeftCropTrack, _uiRightCropTrack, _uiTopCropTrack, _uiBottomCropTrack,
+        _uiLockSlidersCheck, _uiCropFillColorLbl, _uiSimplePathBtn, _uiBrightnessTrack, _uiContrastTrack, _uiColorRedTrack, _uiColorGreenTrack,
+        _uiColorBlueTrack, _uiSharpnessTrack, _uiSharpnessPreviewCheck, _uiLevelsBlacksTrack, _uiLevelsMidTrack, _uiLevelsWhitesTrack,
+        _uiPreviewEditsCheck, _uiApplyAllEditsCheck })
+      {
+        control.Enabled = enable;
+      }
+    }
+
+    private void UpdateTextWatermarkControls(bool enable)
+    {
+      // These controls edit the current text watermark, so they are usable only while there is one.
+      foreach (Control control in new Control[] { _uiMarkSizeTrack, _uiMarkFillTrack, _uiMarkColorLbl, _uiMarkBrdTrack,
+        _uiMarkBrdFillTrack, _uiMarkBrdColorLbl, _uiMarkBlurTrack, _uiMarkRotateTrack, _uiMarkFontBtn })
+      {
+        control.Enabled = enable;
+      }
+    }
+
     private void OnTextMarkEditKeyUp(object sender, KeyEventArgs e)
     {
       if (_currTextWatermark == null)
@@ -151,10 +330,12 @@ namespace Spotter
 
     private void OnTextWatermarkDeleted(ICanvasObject obj)
     {
-      // After a delete the edit box is cleared and New is disabled until text is typed again.
+      // After a delete the edit box is cleared and New is disabled until text is typed again. The
+      // style controls are disabled, since there is no current text watermark to edit.
       _uiMarkEdit.Text = string.Empty;
       _uiMarkTextNewBtn.Enabled = false;
       _currTextWatermark = null;
+      UpdateTextWatermarkControls(false);
     }
 
     private void OnImageWatermarkDeleted(ICanvasObject obj)
@@ -253,6 +434,119 @@ namespace Spotter
       // Hiding is mirrored onto the canvas collection so that every object hides together.
       _project.CanvasObjects.IsAllHidden = _project.HideWatermarks;
       SetValuesChanged(NotifyMessages.PaneMessages.RedrawLayers);
+    }
+
+    private void OnScaleTrackScroll(object sender, EventArgs e)
+    {
+      // The trackbar is a percentage of the original size, so 50 stores an image scale of 0.5.
+      _project.ImageScale = _uiScaleTrack.Value / 100.0f;
+      UpdateLabelText(_uiResizePercentLbl, _uiScaleTrack.Value, true);
+      SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
+    }
+
+    private bool CropSlidersLocked
+    {
+      // Holding ALT moves both sliders of a pair even when the lock is not checked.
+      get { return _uiLockSlidersCheck.Checked || (ModifierKeys & Keys.Alt) == Keys.Alt; }
+    }
+
+    private void OnLeftCropTrackScroll(object sender, EventArgs e)
+    {
+      // Margins are in pixels: a thumb moved towards the centre crops that side, and one moved
+      // outwards extends it with the fill colour. Values grow rightwards and upwards, so the right
+      // and top values are negated. For example, left at 20 and right at -20 both crop 20 pixels.
+      _project.CropMargins.Left = _uiLeftCropTrack.Value;
+      if (CropSlidersLocked)
+      {
+        _project.CropMargins.Right = _project.CropMargins.Left;
+        _uiRightCropTrack.Value = -_project.CropMargins.Right;
+      }
+      SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
+    }
+
+    private void OnRightCropTrackScroll(object sender, EventArgs e)
+    {
+      _project.CropMargins.Right = -_uiRightCropTrack.Value;
+      if (CropSlidersLocked)
+      {
+        _project.CropMargins.Left = _project.CropMargins.Right;
+        _uiLeftCropTrack.Value = _project.CropMargins.Left;
+      }
+      SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
+    }
+
+    private void OnTopCropTrackScroll(object sender, EventArgs e)
+    {
+      _project.CropMargins.Top = -_uiTopCropTrack.Value;
+      if (CropSlidersLocked)
+      {
+        _project.CropMargins.Bottom = _project.CropMargins.Top;
+        _uiBottomCropTrack.Value = _project.CropMargins.Bottom;
+      }
+      SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
+    }
+
+    private void OnBottomCropTrackScroll(object sender, EventArgs e)
+    {
+      _project.CropMargins.Bottom = _uiBottomCropTrack.Value;
+      if (CropSlidersLocked)
+      {
+        _project.CropMargins.Top = _project.CropMargins.Bottom;
+        _uiTopCropTrack.Value = -_project.CropMargins.Top;
+      }
+      SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
+    }
+
+    private void OnCropResetClick(object sender, EventArgs e)
+    {
+      // The margins are cleared in place, and the slider reach goes back to the project default.
+      _project.CropMargins.Left = 0;
+      _project.CropMargins.Right = 0;
+      _project.CropMargins.Top = 0;
+      _project.CropMargins.Bottom = 0;
+      _project.CropMarginScale = 4.0f;
+      UpdateCropSlidersMaxMin();
+      _uiLeftCropTrack.Value = 0;
+      _uiRightCropTrack.Value = 0;
+      _uiTopCropTrack.Value = 0;
+      _uiBottomCropTrack.Value = 0;
+      SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
+    }
+
+    private void OnPlusCropMaxBtnClick(object sender, EventArgs e)
+    {
+      // Each click doubles the reach of the sliders, up to the whole image (scale 1).
+      _project.CropMarginScale = Math.Max(1.0f, _project.CropMarginScale / 2.0f);
+      UpdateCropSlidersMaxMin();
+    }
+
+    private void UpdateCropSlidersMaxMin()
+    {
+      // The sliders reach 1 / CropMarginScale of the image size either way. For example, a 1000
+      // pixel wide image at the default scale 4 gives -250 to 250 on the left and right sliders,
+      // and the label shows 0.25.
+      int maxX = (int)(_imageVault.OrigImageSize.Width / _project.CropMarginScale);
+      int maxY = (int)(_imageVault.OrigImageSize.Height / _project.CropMarginScale);
+      _uiLeftCropTrack.SetRange(-maxX, maxX);
+      _uiRightCropTrack.SetRange(-maxX, maxX);
+      _uiTopCropTrack.SetRange(-maxY, maxY);
+      _uiBottomCropTrack.SetRange(-maxY, maxY);
+      _uiCropScaleLabel.Text = String.Format("{0}", 1.0f / _project.CropMarginScale);
+    }
+
+    private void OnCropFillLblClick(object sender, EventArgs e)
+    {
+      ColorPickerForm colorPickerForm = new ColorPickerForm(true);
+      colorPickerForm.Color = _project.CropFillColor;
+      if (colorPickerForm.ShowPicker(this) != DialogResult.OK)
+      {
+        return;
+      }
+      // No Fill comes back fully transparent, and the label then says so.
+      _project.CropFillColor = colorPickerForm.Color;
+      _uiCropFillColorLbl.BackColor = _project.CropFillColor;
+      _uiCropFillColorLbl.Text = _project.CropFillColor.A == 0 ? "No Fill" : string.Empty;
+      SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
     }
 
     private void OnBrightnessTrackScroll(object sender, EventArgs e)
@@ -575,8 +869,12 @@ namespace Spotter
 
     private void OnPathEffectDeleted(IImagePathEffect obj)
     {
-      // This handler expects the deleted path to be the first selected list item. If it is not,
-      // the list is left unchanged.
+      // This handler expects the deleted path to be the first selected list item. If it is not, or
+      // nothing is selected, the list is left unchanged.
+      if (_uiPathList.SelectedItems.Count <= 0)
+      {
+        return;
+      }
       ListViewItem selected = _uiPathList.SelectedItems[0] as ListViewItem;
       ImageEffectPath pathEffect = selected.Tag as ImageEffectPath;
       if (pathEffect != null && obj == pathEffect)
@@ -784,7 +1082,9 @@ namespace Spotter
       {
         _levlesEffect = null;
         // The trackbars are reset to their neutral values: levels 1, 128 and 255, and 0 for the
-        // others. The label updates keep the text matching.
+        // others. The label updates keep the text matching, and the mid-range factor goes back
+        // to the 2.0 those levels give.
+        _levelsMidRangeFactor = 2.0f;
         _uiLevelsBlacksTrack.Value = 1;
         _uiLevelsMidTrack.Value = 128;
         _uiLevelsWhitesTrack.Value = 255;
@@ -832,7 +1132,7 @@ namespace Spotter
       }
     }
 
-    private void UpdateLabelText(Label label, int val, bool percent)
+    private void UpdateLabelText(Label label, int val, bool percent = false)
     {
       // The percent flag only adds a "%" suffix. The value is printed unchanged.
       label.Text = percent ? String.Format("{0}%", val) : String.Format("{0}", val);

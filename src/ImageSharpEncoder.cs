@@ -110,7 +110,7 @@ namespace Spotter
         /// </summary>
         private byte[] GetRGBValues(Bitmap bmp)
         {
-            Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
+            System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height);
             System.Drawing.Imaging.BitmapData bmpData = bmp.LockBits(rect,
                 System.Drawing.Imaging.ImageLockMode.ReadOnly, bmp.PixelFormat);
             IntPtr ptr = bmpData.Scan0;

@@ -360,7 +360,7 @@ namespace Spotter
                 return;
             }
 
-            List<FileInfo> tempInfoList = new List<FileInfo>();
+            List<int> tempIdxList = new List<int>();
             // The same row-relative positions are deleted from every row so all rows keep equal
             // length.
             for(int row = 0; row < _imageRowCount; row++)
@@ -368,17 +368,18 @@ namespace Spotter
                 foreach(int idx in deleteIdxArray)
                 {
                     int index = GetAdjustedImageIndexFromRowIndex(idx, row);
-                    tempInfoList.Add(_combFileInfoList[index]);
+                    tempIdxList.Add(index);
                     RemoveLabelByIndex(index);
                 }
             }
 
             lock (LOCKROWUPDATE)
             {
-                foreach (FileInfo info in tempInfoList)
+                // Entries are removed by position, last first, because placeholder entries share
+                // one FileInfo. The files stay in the images folder.
+                foreach (int index in tempIdxList.OrderByDescending(i => i))
                 {
-                    _combFileInfoList.Remove(info);
-                    info.Delete();
+                    _combFileInfoList.RemoveAt(index);
                 }
 
                 // Only the current row's images are in the drawing list, so only they are removed
@@ -402,8 +403,8 @@ namespace Spotter
         //Used to replace images from the selection box
         public void ReplaceImagesFromSelection(int[] replaceIdxArray, List<FileInfo> imageFileInfoList)
         {
-             // Supplying more files than selected slots does nothing.
-             if (imageFileInfoList.Count > replaceIdxArray.Length)
+             // Supplying no files, or more files than selected slots, does nothing.
+             if (imageFileInfoList.Count == 0 || imageFileInfoList.Count > replaceIdxArray.Length)
              {
                 return;
              }
@@ -417,6 +418,10 @@ namespace Spotter
                     // files for five slots gives 1,2,1,2,1.
                     foreach (FileInfo info in imageFileInfoList)
                     {
+                        if (dIndex >= replaceIdxArray.Length)
+                        {
+                            break;
+                        }
                         int selUIIndex = replaceIdxArray[dIndex];
                         int adjustIdx = GetAdjustedImageIndex(selUIIndex); 
                         _combFileInfoList[adjustIdx] = info;
@@ -473,9 +478,10 @@ namespace Spotter
                 _imageRowCount += rowCount;
 
                 List<Image> tempList = new List<Image>();
-                // The start uses the old row count, not a row offset multiplied by the row length.
+                // Only the first rows of an empty vault are loaded for drawing. When rows already
+                // existed, the current row stays as it is and the new rows load on a switch.
                 foreach (FileInfo info
-                    in _combFileInfoList.GetRange(_imageRowCount-rowCount, _imageNumPerRow))
+                    in _combFileInfoList.GetRange(0, _imageRowCount == rowCount ? _imageNumPerRow : 0))
                 {
                     Image img = CreateSafeImage(info.FullName);
                     tempList.Add(img);
@@ -711,8 +717,44 @@ namespace Spotter
             ApplyEffectsToImage(fileInfoIndex, effects);
         }
 
+        /// <summary>
+        /// Renders every effect except paths into the file itself and saves it in the project's
+        /// format; a frame of the current row is reloaded for drawing.
+        /// </summary>
         void ApplyEffectsToImage(int fileInfoIdx, ImageEffects effects)
         {
+            FileInfo info = _combFileInfoList[fileInfoIdx];
+            Bitmap bitmap;
+            // The file is read through memory so it is not locked, and it is copied to 32 bpp ARGB
+            // because the effects work on 4-byte pixels (JPEGs load as 24 bpp).
+            using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(info.FullName)))
+            using (Image source = Image.FromStream(stream))
+            {
+                bitmap = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.DrawImage(source, 0, 0, source.Width, source.Height);
+                }
+            }
+            // Paths stay in the project as effects, so they are not burned in.
+            bitmap = effects.Render(info.Name, bitmap, false, true);
+
+            lock (LOCKROWUPDATE)
+            {
+                // The drawing image keeps its file open, so it is released before the save.
+                int drawIdx = fileInfoIdx - GetAdjustedImageIndex(0);
+                bool inCurrentRow = drawIdx >= 0 && drawIdx < _drawingList.Count;
+                if (inCurrentRow)
+                {
+                    _drawingList[drawIdx].Dispose();
+                }
+                bitmap.Save(info.FullName, _imageFormat);
+                bitmap.Dispose();
+                if (inCurrentRow)
+                {
+                    _drawingList[drawIdx] = CreateSafeImage(info.FullName);
+                }
+            }
         }
 
         private static double ExtractFileNumbers(string expr)

@@ -6,7 +6,6 @@ namespace Spotter
     using System.Globalization;
     using System.Windows.Forms;
     using System.Windows.Forms.PropertyGridInternal;
-    using Crainiate;
 
     
     internal class IndicatorStylesForm : Form

@@ -41,7 +41,7 @@ namespace Spotter
             if (!Enabled)
                 return;
 
-            BackColor = Color.IsLightTheme ? Color.FromArgb(200, 200, 200) : Color.FromArgb(79, 79, 79);
+            BackColor = ThemeHelpers.IsLightTheme ? Color.FromArgb(200, 200, 200) : Color.FromArgb(79, 79, 79);
             // The timer keeps checking the cursor so the highlight is cleared even when MouseLeave
             // does not arrive.
             _hoverTimerCheck.Start();

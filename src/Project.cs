@@ -1,4 +1,3 @@
-using AlexPilotti.FTPS.Client;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -69,7 +68,7 @@ namespace Spotter
         /// read.
         /// </summary>
         InternalImageFormat _publishImgFormat = InternalImageFormat.NONE;
-        ViewerSkin.SkinType _skinType = ViewerSkin.SkinType.CUSTOM;
+        ViewerSkin.SkinType _skinType = ViewerSkin.SkinType.basic;
         bool _clipboxPreview = true;
         bool _clipboxFitImages = true;
         /// <summary>
@@ -254,9 +253,10 @@ namespace Spotter
             ProjectReader projectReader = null;
             bool bReferenceFileExists = false;
 
-            // A new project has no saved files yet. Images come straight from the folder, and a
-            // reference file is used only if it exists and its extension is exactly ".json". The
-            // comparison is case-sensitive, so ".JSON" is not accepted.
+            // A new project has no saved files yet. Images come straight from the folder. A
+            // reference file that exists is used when its extension is exactly ".json" (its
+            // hotspots) or ".wr360" (that project's settings). The comparison is case-sensitive,
+            // so ".JSON" is not accepted.
             if (isNew)
             {
                 LoadImageVault();
@@ -301,6 +301,12 @@ namespace Spotter
             if (bReferenceFileExists)
             {
                 LoadFromJson();
+            }
+            else if (isNew && File.Exists(_projectRefFilePath) && Path.GetExtension(_projectRefFilePath) == ".wr360")
+            {
+                Project reference = FromProjectFile(_projectRefFilePath);
+                reference.Load(false);
+                reference.CopyTo(this);
             }
 
         }

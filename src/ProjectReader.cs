@@ -42,7 +42,7 @@ namespace Spotter
             _project.UseAutoPath = XmlHelpers.XmlElementToBool(_xmlDoc, "useAutoPath", false, out childNode);
             _project.PublishPath = XmlHelpers.XmlElementToString(_xmlDoc, "publishPath", string.Empty, out childNode);
             _project.ViewName = XmlHelpers.XmlElementToString(_xmlDoc, "viewName", string.Empty, out childNode);
-            _project.SkinType = XmlHelpers.XmlElementToSkinType(_xmlDoc, "skinType", SkinType.None, out childNode);
+            _project.SkinType = XmlHelpers.XmlElementToSkinType(_xmlDoc, "skinType", (int)ViewerSkin.SkinType.basic, out childNode);
             _project.ViewerSize.Width = XmlHelpers.XmlElementToInt(_xmlDoc, "viewerWidth", 600, out childNode);
             _project.ViewerSize.Height = XmlHelpers.XmlElementToInt(_xmlDoc, "viewerHeight", 450, out childNode);
             _project.JPGQuality = XmlHelpers.XmlElementToInt(_xmlDoc, "jpgQuality", 90, out childNode);
@@ -60,8 +60,8 @@ namespace Spotter
             _project.CropMargins.Bottom = XmlHelpers.XmlElementToInt(_xmlDoc, "cropMarginBottom", 0, out childNode);
             _project.CropMargins.Right = XmlHelpers.XmlElementToInt(_xmlDoc, "cropMarginRight", 0, out childNode);
             _project.CropMargins.Left = XmlHelpers.XmlElementToInt(_xmlDoc, "cropMarginLeft", 0, out childNode);
-            _project.CropFillColor = XmlHelpers.XmlElementToColor(_xmlDoc, "cropFillColor", System.Drawing.Color.Transparent, out childNode);           
-            _project.ViewerBackColor= XmlHelpers.XmlElementToColor(_xmlDoc, "viewerBackColor", System.Drawing.Color.Black, out childNode);
+            _project.CropFillColor = XmlHelpers.XmlElementToColor(_xmlDoc, "cropFillColor", System.Drawing.Color.Transparent.ToArgb(), out childNode);           
+            _project.ViewerBackColor= XmlHelpers.XmlElementToColor(_xmlDoc, "viewerBackColor", System.Drawing.Color.Black.ToArgb(), out childNode);
             _project.HideWatermarks = XmlHelpers.XmlElementToBool(_xmlDoc, "hideWatermarks", true, out childNode);
             _project.PublishFittedImages = XmlHelpers.XmlElementToBool(_xmlDoc, "fittedImages", true, out childNode);
             _project.SkipImagePublishing = XmlHelpers.XmlElementToBool(_xmlDoc, "skipImagePublishing", false, out childNode);
@@ -69,7 +69,7 @@ namespace Spotter
             // The element name must match what existing project files contain. Renaming it makes
             // older files fall back to the default of true.
             _project.LaunchRemoteBrowser = XmlHelpers.XmlElementToBool(_xmlDoc, "launchRemotelBrowser", true, out childNode);
-            _project.PublishFormat = XmlHelpers.XmlElementToPublishFormat(_xmlDoc, "imageFormat", PublishFormat.JPEG, out childNode);
+            _project.PublishFormat = XmlHelpers.XmlElementToPublishFormat(_xmlDoc, "imageFormat", (int)InternalImageFormat.JPG, out childNode);
             _project.ActiveConnection = XmlHelpers.XmlElementToString(_xmlDoc, "activeConnection", string.Empty, out childNode);
             _project.TestBrowser = XmlHelpers.XmlElementToString(_xmlDoc, "testBrowser", string.Empty, out childNode);
             _project.PublishTemplate = XmlHelpers.XmlElementToString(_xmlDoc, "publishTemplate", string.Empty, out childNode);
@@ -85,7 +85,7 @@ namespace Spotter
             _project.ZipFolderOpen = XmlHelpers.XmlElementToBool(_xmlDoc, "zipFolderOpen", true, out childNode);
             _project.ZipForAmazon = XmlHelpers.XmlElementToBool(_xmlDoc, "zipForAmazon", false, out childNode);
             _project.ZipImgQuality = XmlHelpers.XmlElementToInt(_xmlDoc, "zipImgQuality", 90, out childNode);
-            _project.ZipFormat = XmlHelpers.XmlElementToPublishFormat(_xmlDoc, "zipFormat", PublishFormat.JPEG, out childNode);
+            _project.ZipFormat = XmlHelpers.XmlElementToPublishFormat(_xmlDoc, "zipFormat", (int)InternalImageFormat.JPG, out childNode);
             _project.ZipReverseOrder = XmlHelpers.XmlElementToBool(_xmlDoc, "zipReverseOrder", false, out childNode);
 
             //gif

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 using System.Drawing;
-using Common.FileHelpers;
 
 namespace Spotter
 {
@@ -159,7 +158,7 @@ namespace Spotter
 			_project.ProjectParentPath = _uiDestPathEdit.Text;
 			_project.SourceImagePath = _uiImportPathEdit.Text;
 			_project.ProjectReference = _uiExistingProjEdit.Text;
-			_project.CreatePixriotMeta = _uiPixriotCompatCheck.Checked;
+			_project.CreateVelbetixMeta = _uiPixriotCompatCheck.Checked;
 			// Without an import folder the row count is stored as 0, and no image checks or
 			// copying take place.
 			_project.ImageRowCount = string.IsNullOrEmpty(_uiImportPathEdit.Text) ? 0 : (int)_uiRowsCountNum.Value;
@@ -174,7 +173,7 @@ namespace Spotter
 				// This runs on the UI thread before the worker starts because it may show the
 				// resize dialog. It also sets _imageFileFormat, _isFirstImageTransparent, _resize
 				// and the progress maximum, which the worker then reads. It must follow the
-				// assignments above, since it reads ImageRowCount, CreatePixriotMeta and
+				// assignments above, since it reads ImageRowCount, CreateVelbetixMeta and
 				// _imageRename.
 				_isResizeLowRes = CheckFoldersAndConfirmResizeIfNeeded(_project.SourceImagePath);
 			}
@@ -524,7 +523,7 @@ namespace Spotter
 			
 			// When renaming is on, the original names are replaced, so their characters do not
 			// matter. Only the first file name is tested.
-			if (_project.CreatePixriotMeta && _imageRename == string.Empty)
+			if (_project.CreateVelbetixMeta && _imageRename == string.Empty)
 			{
 				Regex r = new Regex(AppConfig.CONFIG.PixRiotRegex);
 

@@ -111,7 +111,7 @@ namespace Spotter
             XmlHelpers.ParamToXmlElement(_xmlDoc, elemPublishing, "addGATrackingScript", _project.AddGATrackingScript);
             XmlHelpers.ParamToXmlElement(_xmlDoc, elemPublishing, "GATrackingAlias", _project.GATrackingAlias);
             XmlHelpers.ParamToXmlElement(_xmlDoc, elemPublishing, "GATrackingScriptId", _project.GATrackingScriptId);
-            XmlHelpers.ParamToXmlElement(_xmlDoc, elemPublishing, "createPixriotMeta", _project.CreatePixriotMeta);
+            XmlHelpers.ParamToXmlElement(_xmlDoc, elemPublishing, "createVelbetixMeta", _project.CreateVelbetixMeta);
             XmlHelpers.ParamToXmlElement(_xmlDoc, elemPublishing, "projectFileMonitor", _project.ProjectFileMonitor);
 
             // Canvas collection

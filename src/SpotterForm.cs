@@ -1792,7 +1792,7 @@ namespace Spotter
 				return;
 			}
 
-			if (_project.HotspotsSettings.CurrentSpot.RenderMode == (int)MouseMode.Fixed)
+			if (_project.HotspotsSettings.CurrentSpot.RenderMode == (int)Hotspot.RenderModeTypes.FixedNoRotation)
 			{
 				CustomMessageForm.ShowAndResult(this, "This is a fixed position hotspot. Use Hotspot form to edit its position.",
 					CustomMessageForm.MessageType.MESSAGETYPE_INFO, false);

@@ -184,7 +184,7 @@ namespace Spotter
             if (string.IsNullOrEmpty(posPayload.UpgradeURL) || posPayload.UpgradeURL.Length < 30)
                 return ret;
 
-            if (string.Compare(posPayload.UpgradeURL.Substring(0, 28), "http://www.telvara.com/", false) != 0 && string.Compare(posPayload.UpgradeURL.Substring(0, 29), "https://www.telvara.com/", false) != 0)
+            if (string.Compare(posPayload.UpgradeURL.Substring(0, 23), "http://www.telvara.com/", false) != 0 && string.Compare(posPayload.UpgradeURL.Substring(0, 24), "https://www.telvara.com/", false) != 0)
                 return ret;
 
             return posPayload;

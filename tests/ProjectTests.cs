@@ -1,0 +1,60 @@
+using System.Drawing;
+using System.IO;
+using Xunit;
+
+namespace Spotter.Tests
+{
+    public class ProjectTests
+    {
+        [Fact]
+        public void SavedProjectReadsBackWithItsSettingsImagesAndHotspots()
+        {
+            Project project = TestProjects.NewProject(6);
+            project.ViewerBackColor = Color.FromArgb(255, 10, 20, 30);
+            project.CropMargins.Left = 4;
+            project.SkinType = ViewerSkin.SkinType.round;
+            project.CreateVelbetixMeta = false;
+            project.ControlSettings.dragSensitivity = 7;
+            project.RotationSettings.rotatePeriod = 3;
+            project.UserInterface.toolbarAlign = "left";
+            Hotspot spot = new Hotspot(0);
+            spot.Add(2, new HotspotPoint(10, 12));
+            project.HotspotsSettings.AllSpots.Add(spot.Name, spot);
+
+            Project reopened = TestProjects.SaveAndReopen(project);
+
+            Assert.True(File.Exists(Path.Combine(project.ProjectPath, "Demo.xml")));
+            Assert.Equal(6, reopened.ImageVault.ImageCount);
+            Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), reopened.ViewerBackColor.ToArgb());
+            Assert.Equal(4, reopened.CropMargins.Left);
+            Assert.Equal(ViewerSkin.SkinType.round, reopened.SkinType);
+            Assert.False(reopened.CreateVelbetixMeta);
+            Assert.Equal(7, reopened.ControlSettings.dragSensitivity);
+            Assert.Equal(3, reopened.RotationSettings.rotatePeriod);
+            Assert.Equal("left", reopened.UserInterface.toolbarAlign);
+            Hotspot readSpot = reopened.HotspotsSettings.AllSpots["spot1"];
+            Assert.True(readSpot.TryGetValue(2, out HotspotPoint point));
+            Assert.Equal(10, point.X, 3);
+            Assert.Equal(12, point.Y, 3);
+        }
+
+        [Fact]
+        public void JsonReferencePlacesHotspotsOnTheirFrames()
+        {
+            string json = Path.Combine(TestProjects.NewFolder(), "ref.json");
+            File.WriteAllText(json, "{\"hotspots\":[{\"image\":1,\"id\":\"cap\",\"x\":5.5,\"y\":6},{\"image\":3,\"id\":\"cap\",\"x\":7,\"y\":8}]}");
+            Project project = new Project();
+            project.ProjectName = "Json";
+            project.ProjectParentPath = TestProjects.NewFolder();
+            project.ProjectReference = json;
+            TestProjects.WriteFrames(project.ProjectOrigImagePath, 4);
+
+            project.Load(true);
+
+            Hotspot cap = project.HotspotsSettings.AllSpots["cap"];
+            Assert.Equal(new[] { 1, 3 }, cap.Keys);
+            Assert.Equal(5.5f, cap[1].X);
+            Assert.Equal(8f, cap[3].Y);
+        }
+    }
+}
