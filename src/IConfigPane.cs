@@ -8,8 +8,9 @@ namespace Spotter
         public enum PaneMessages
         {
             ValuesChanged = 1,
-            InvlidateView = 2,
-            RedrawLayers = 4,
+            // A change that redraws the preview or its layers is an edit of the project as well.
+            InvlidateView = ValuesChanged | 2,
+            RedrawLayers = ValuesChanged | 4,
             ApplyImageEdits = 8,
             SwitchToZoomedIn = 16,
             ApplyChanges = 32,

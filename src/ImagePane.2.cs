@@ -845,6 +845,14 @@ namespace Spotter
             _uiMonFolderBtn.Enabled = true;
         }
 
+        private void OnImageListMouseClick(object sender, MouseEventArgs e)
+        {
+            // A click on a thumbnail shows that frame in the preview.
+            ListViewItem item = _uiListView.GetItemAt(e.X, e.Y);
+            if (item != null)
+                SetImageChanged(item.Index);
+        }
+
         #region Windows Form Designer generated code
 
         /// <summary>

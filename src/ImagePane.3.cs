@@ -1535,6 +1535,7 @@ namespace Spotter
             this._uiListView.Size = new System.Drawing.Size(229, 570);
             this._uiListView.SmallImageList = this._uiImageList;
             this._uiListView.TabIndex = 1;
+            this._uiListView.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnImageListMouseClick);
             this._uiTooltip.SetToolTip(this._uiListView, "Double click on any of the images\r\nto create a hot-spot label.");
             this._uiListView.UseCompatibleStateImageBehavior = false;
             this._uiListView.Padding = new System.Windows.Forms.Padding(10, 10, 0, 0);

@@ -1,12 +1,230 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Spotter
 {
     internal partial class SpotEditForm : Form
     {
+        private Hotspot _spot;
+        /// <summary>
+        /// A style copy writes into _spot at once, so the old styles are kept here for Cancel.
+        /// </summary>
+        private Hotspot _savedStyles = new Hotspot();
+        private Dictionary<string, Hotspot> _allHotspots;
+        private List<string> _imageLabels;
+        private Dictionary<string, string> _indicatorMap = new Dictionary<string, string>();
+        private AnimationStep _playToStep = new AnimationStep();
+        private HotspotContentLayout _extraTextLayout = new HotspotContentLayout();
+        private bool _isLoaded;
+        private string _frameUrl = string.Empty;
+        private string _savedImagePath = string.Empty;
+        private int _lineHeight;
+
+        // Indicator settings from the two indicator dialogs, written into _spot on OK.
+        private string _indicatorImage;
+        private bool _isPoly;
+        private HotspotPolyStyles _polyStyles;
+        private string _effects;
+        private string _link;
+        private int _contentFadeIn;
+        private int _contentFadeOut;
+        private int _minIndicatorScale;
+
+        /// <summary>
+        /// OK writes every tab into spot, Cancel leaves it unchanged. allHotspots maps names to
+        /// hotspots (spot included) for copying styles and for actions; imageLabels are the frame
+        /// labels for label actions. Renaming is left to the caller: after OK, spot.Name may
+        /// differ from its key in allHotspots.
+        /// </summary>
+        public SpotEditForm(Hotspot spot, Dictionary<string, Hotspot> allHotspots, List<string> imageLabels)
+        {
+            InitializeComponent();
+            _spot = spot;
+            _allHotspots = allHotspots;
+            _imageLabels = imageLabels;
+            _savedStyles.CopyStyles(spot);
+
+            // Index 0 of the copy combo is the placeholder. The spot itself is in neither list.
+            _uiCopyCombo.Items.Add("Select a hotspot");
+            foreach (string name in allHotspots.Keys)
+            {
+                if (name == spot.Name) continue;
+                _uiCopyCombo.Items.Add(name);
+                _uiToolActHotspotCombo.Items.Add(name);
+            }
+            _uiCopyCombo.SelectedIndex = 0;
+
+            InitSpotTab();
+            InitTextTab();
+            InitImageTab();
+            InitActionTab();
+            _isLoaded = true;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            AcceptButton = _uiOkBtn;
+            CancelButton = _uiCancelBtn;
+            base.OnLoad(e);
+        }
+
+        private void InitSpotTab()
+        {
+            _uiNameEdit.Text = _spot.Name;
+            // The radio button number is the RenderMode value (Hotspot.RenderModeTypes).
+            _uiRenderMode0.Checked = _spot.RenderMode == 0;
+            _uiRenderMode1.Checked = _spot.RenderMode == 1;
+            _uiRenderMode2.Checked = _spot.RenderMode == 2;
+            _uiRenderMode3.Checked = _spot.RenderMode == 3;
+
+            _indicatorImage = _spot.IndicatorImage;
+            _isPoly = _spot.IsPoly;
+            _polyStyles = _spot.PolyStyles;
+            _effects = _spot.Effects;
+            _link = _spot.Link;
+            _contentFadeIn = _spot.ContentFadeIn;
+            _contentFadeOut = _spot.ContentFadeOut;
+            _minIndicatorScale = _spot.MinIndicatorScale;
+            UpdateIndicatorLbl();
+
+            // The indicator library is the folder SpotIndicatorSelectionForm copies the images
+            // into, keyed by file name.
+            DirectoryInfo indicatorDir = new DirectoryInfo(Path.Combine(AppConfig.GetConfigUserDir().FullName, "Indicators"));
+            if (indicatorDir.Exists)
+            {
+                foreach (FileInfo file in indicatorDir.GetFiles())
+                {
+                    _indicatorMap[file.Name] = file.FullName;
+                }
+            }
+        }
+
+        private void InitTextTab()
+        {
+            // Custom CSS keeps the text as HTML in RolloverCDATA, which the page styles, so the
+            // style controls do not apply to it.
+            _uiTxtCustomCSSCheck.Checked = _spot.RolloverCDATA.Length > 0;
+            _uiSpotDescrTxt.Text = _uiTxtCustomCSSCheck.Checked ? _spot.RolloverCDATA : _spot.RolloverText;
+
+            Dictionary<string, string> css = ParseCss(_spot.RolloverTxtCSS);
+            string Css(string name, string defaultValue) => css.TryGetValue(name, out string value) ? value : defaultValue;
+            _uiTxtFontCombo.Text = Css("font-family", "Default");
+            _uiTxtFontHeightCombo.Text = Css("font-size", "Default").Replace("px", string.Empty);
+            _uiTxtColorBtn.BackColor = ColorHelpers.ColorFromHexConverter(Css("color", "#333333"));
+            // The text box shows the alignment, and SaveTextTab turns it back into text-align.
+            string align = Css("text-align", "left");
+            _uiSpotDescrTxt.TextAlign = align == "center" ? HorizontalAlignment.Center : align == "right" ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+            int.TryParse(Css("line-height", "0").Replace("px", string.Empty), out _lineHeight);
+            int.TryParse(Css("width", "0").Replace("px", string.Empty), out int width);
+            _uiTxtWidthEdit.Value = Math.Min(Math.Max(width, 0), _uiTxtWidthEdit.Maximum);
+            Color backColor = ParseRgba(Css("background-color", "rgba(255,255,255,1)"));
+            _uiTxtBackColorBtn.BackColor = backColor;
+            _uiTxtOpacityEdit.Value = Math.Round(backColor.A * 100m / 255);
+
+            _uiTxtCloseColorBtn.BackColor = ColorHelpers.ColorFromHexConverter(_spot.LightboxCloseColor);
+            _uiTxtCloseColorBtn.Text = _uiTxtCloseColorBtn.BackColor.A == 0 ? "Hide" : string.Empty;
+
+            // LightboxPosition holds the content layout as "height,maxWidth,maxHeight,position".
+            // Empty or unreadable text gives the defaults.
+            string[] layout = _spot.LightboxPosition.Split(',');
+            _extraTextLayout = new HotspotContentLayout();
+            if (layout.Length == 4 && int.TryParse(layout[0], out int height) && int.TryParse(layout[1], out int maxWidth) && int.TryParse(layout[2], out int maxHeight))
+            {
+                _extraTextLayout = new HotspotContentLayout { Height = height, MaxWidth = maxWidth, MaxHeight = maxHeight, Position = layout[3] };
+            }
+
+            UpdateTextStyles();
+            _uiTxtFontHeightCombo.TextChanged += OnTxtFontHeightComboTextChanged;
+            _uiTxtFontCombo.TextChanged += OnTxtFontComboTextChanged;
+            _uiSpotDescrTxt.TextChanged += OnSpotDescrTextChanged;
+            _uiSpotDescrTxt.Click += OnSpotDescrTextClicked;
+            OnCustomCSSCheckCheckedChanged(this, EventArgs.Empty);
+        }
+
+        private void InitImageTab()
+        {
+            SetImagePath(_spot.RolloverImgPath);
+        }
+
+        private void SaveSpotTab()
+        {
+            _spot.Name = _uiNameEdit.Text.Trim();
+            _spot.RenderMode = _uiRenderMode1.Checked ? 1 : _uiRenderMode2.Checked ? 2 : _uiRenderMode3.Checked ? 3 : 0;
+            _spot.IndicatorImage = _indicatorImage;
+            _spot.IsPoly = _isPoly;
+            _spot.PolyStyles = _polyStyles;
+            // ConfigWriter reads the outline of every polygon spot, so a new one gets an empty one.
+            if (_isPoly && _spot.PolyPath == null) _spot.PolyPath = new AdjustableRegionPath(_spot.ProjectData);
+            _spot.Effects = _effects;
+            _spot.Link = _link;
+            _spot.ContentFadeIn = _contentFadeIn;
+            _spot.ContentFadeOut = _contentFadeOut;
+            _spot.MinIndicatorScale = _minIndicatorScale;
+        }
+
+        private void SaveTextTab()
+        {
+            bool customCss = _uiTxtCustomCSSCheck.Checked;
+            _spot.RolloverCDATA = customCss ? _uiSpotDescrTxt.Text : string.Empty;
+            // Line breaks become <br>, because the text is written into an XML attribute.
+            _spot.RolloverText = customCss ? string.Empty : Hotspot.CRLtoBR(_uiSpotDescrTxt.Text);
+
+            // Styles without a control here (padding, border and so on) are kept. An empty value
+            // drops the style. For example, the defaults give "...;color:#333333;...;
+            // background-color:rgba(255,255,255,1);".
+            Dictionary<string, string> css = ParseCss(_spot.RolloverTxtCSS);
+            css["font-family"] = _uiTxtFontCombo.SelectedIndex == 0 ? null : _uiTxtFontCombo.Text;
+            css["font-size"] = int.TryParse(_uiTxtFontHeightCombo.Text, out int size) && size > 0 ? size + "px" : null;
+            css["color"] = ColorHelpers.ColorToHexConverter(_uiTxtColorBtn.BackColor);
+            css["text-align"] = _uiSpotDescrTxt.TextAlign == HorizontalAlignment.Left ? null : _uiSpotDescrTxt.TextAlign.ToString().ToLower();
+            css["line-height"] = _lineHeight > 0 ? _lineHeight + "px" : null;
+            css["width"] = _uiTxtWidthEdit.Value > 0 ? (int)_uiTxtWidthEdit.Value + "px" : null;
+            Color backColor = _uiTxtBackColorBtn.BackColor;
+            css["background-color"] = string.Format("rgba({0},{1},{2},{3})", backColor.R, backColor.G, backColor.B, ((int)_uiTxtOpacityEdit.Value / 100m).ToString(CultureInfo.InvariantCulture));
+            _spot.RolloverTxtCSS = string.Concat(css.Where(p => !string.IsNullOrEmpty(p.Value)).Select(p => p.Key + ":" + p.Value + ";"));
+
+            _spot.LightboxCloseColor = ColorHelpers.ColorToHexConverter(_uiTxtCloseColorBtn.BackColor);
+            // The default layout is stored as empty text, so ConfigWriter leaves lbxPosition out.
+            string Pack(HotspotContentLayout l) => string.Format("{0},{1},{2},{3}", l.Height, l.MaxWidth, l.MaxHeight, l.Position);
+            _spot.LightboxPosition = Pack(_extraTextLayout) == Pack(new HotspotContentLayout()) ? string.Empty : Pack(_extraTextLayout);
+        }
+
+        private void OnOkBtnClick(object sender, EventArgs e)
+        {
+            // The name is the hotspot's key in the project, so it must be set and unique.
+            string name = _uiNameEdit.Text.Trim();
+            if (name.Length == 0 || (name != _spot.Name && _allHotspots.ContainsKey(name)))
+            {
+                CustomMessageForm.ShowAndResult(this, "Enter a name that no other hotspot uses.", CustomMessageForm.MessageType.MESSAGETYPE_WARNING);
+                return;
+            }
+
+            SaveSpotTab();
+            SaveTextTab();
+            _spot.RolloverImgPath = _savedImagePath;
+            SaveActionTab();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void OnCancelBtnClick(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // Cancel, Esc and the close box all undo a style copy.
+            if (DialogResult != DialogResult.OK) _spot.CopyStyles(_savedStyles);
+            base.OnFormClosed(e);
+        }
+
         private void OnTxtOpacityEditValueChanged(object sender, EventArgs e)
         {
             // Converts the 0-100 percent to a 0-255 alpha and keeps the RGB. For example, 50%
@@ -18,7 +236,7 @@ namespace Spotter
         private void OnTxtCloseColorBtnClick(object sender, EventArgs e)
         {
             ColorPickerForm colorForm = new ColorPickerForm(true);
-            colorForm.Color = ColorHelpers.ColorFromHexConverter(_spot.LightboxCloseColor);
+            colorForm.Color = _uiTxtCloseColorBtn.BackColor;
             if (colorForm.ShowPicker(this) != DialogResult.OK) return;
 
             _uiTxtCloseColorBtn.BackColor = colorForm.Color;
@@ -517,6 +735,146 @@ namespace Spotter
                 }
                 // Reset in both branches so the same source can be picked again.
                 _uiCopyCombo.SelectedIndex = 0;
+            }
+        }
+
+        private void UpdateIndicatorLbl()
+        {
+            _uiIndicatorLbl.Text = _isPoly ? "Polygon" : string.IsNullOrEmpty(_indicatorImage) ? "None" : _indicatorImage;
+        }
+
+        private void OnIndicatorBtnClick(object sender, EventArgs e)
+        {
+            SpotIndicatorSelectionForm dlg = new SpotIndicatorSelectionForm(_indicatorMap, _isPoly, _polyStyles);
+            // Kept when OK is pressed with no image selected (polygon mode).
+            dlg.SelectedIndicatorName = _indicatorImage;
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
+
+            _indicatorImage = dlg.SelectedIndicatorName;
+            _isPoly = dlg.IsPoly;
+            _polyStyles = dlg.PolyStyles;
+            UpdateIndicatorLbl();
+        }
+
+        private void OnIndicatorStylesBtnClick(object sender, EventArgs e)
+        {
+            IndicatorStylesForm dlg = new IndicatorStylesForm(_effects, _link, _contentFadeIn, _contentFadeOut, _minIndicatorScale, _uiRenderMode3.Checked, _isPoly);
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
+
+            _effects = dlg.Effects;
+            _link = dlg.Link;
+            _contentFadeIn = dlg.ContentFadeIn;
+            _contentFadeOut = dlg.ContentFadeOut;
+            _minIndicatorScale = dlg.MinIndicatorScale;
+        }
+
+        private void OnRenderMode3CheckedChanged(object sender, EventArgs e)
+        {
+            UpdateLightbox2TextOnlyControls();
+            UpdateFrameModeControls();
+        }
+
+        private void OnTxtFontComboTextChanged(object sender, EventArgs e)
+        {
+            UpdateTextStyles();
+        }
+
+        private void OnTxtFontHeightComboTextChanged(object sender, EventArgs e)
+        {
+            UpdateTextStyles();
+        }
+
+        private void OnTxtColorBtnClick(object sender, EventArgs e)
+        {
+            // Serves both the text and the background colour.
+            Label colorBtn = (Label)sender;
+            ColorPickerForm colorForm = new ColorPickerForm(false);
+            colorForm.Color = Color.FromArgb(255, colorBtn.BackColor);
+            if (colorForm.ShowPicker(this) != DialogResult.OK) return;
+
+            colorBtn.BackColor = colorForm.Color;
+            // The background takes its alpha from the opacity box again.
+            OnTxtOpacityEditValueChanged(sender, e);
+        }
+
+        private void OnTxtTagBtnClick(object sender, EventArgs e)
+        {
+            // The button's Tag is "open|close", so the bold button turns "sale" into "<b>sale</b>".
+            string[] tags = ((string)((Control)sender).Tag).Split('|');
+            _uiSpotDescrTxt.SelectedText = tags[0] + _uiSpotDescrTxt.SelectedText + tags[1];
+        }
+
+        private void OnTxtAlignBtnClick(object sender, EventArgs e)
+        {
+            _uiSpotDescrTxt.TextAlign = sender == _uiTxtCenterAlignBtn ? HorizontalAlignment.Center : sender == _uiTxtRightAlignBtn ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+        }
+
+        private void OnTxtLineHeightBtnClick(object sender, EventArgs e)
+        {
+            DecimalAquireForm dlg = new DecimalAquireForm(_lineHeight, "Line Height", "Line height in pixels (0 = default):");
+            if (dlg.ShowDialog(this) == DialogResult.OK) _lineHeight = (int)dlg.Number;
+        }
+
+        private void OnTxtIFrameBtnClick(object sender, EventArgs e)
+        {
+            ShowSetFrameUrlDialog();
+        }
+
+        private void OnTxtPreviewBtnClick(object sender, EventArgs e)
+        {
+            // Shows the text and background colours in the text box; the opacity is left out.
+            _uiSpotDescrTxt.ForeColor = _uiTxtColorBtn.BackColor;
+            _uiSpotDescrTxt.BackColor = Color.FromArgb(255, _uiTxtBackColorBtn.BackColor);
+        }
+
+        private void OnSetImageBtnClick(object sender, EventArgs e)
+        {
+            if (_uiOpenFileDialog.ShowDialog(this) == DialogResult.OK) SetImagePath(_uiOpenFileDialog.FileName);
+        }
+
+        private void OnClearImageBtnClick(object sender, EventArgs e)
+        {
+            SetImagePath(string.Empty);
+        }
+
+        private void SetImagePath(string path)
+        {
+            // With an image the spot is no longer lightbox text only.
+            _savedImagePath = path;
+            _uiImagePathEdit.Text = path;
+            _uiClearImageBtn.Enabled = path.Length > 0;
+            UpdateLightbox2TextOnlyControls();
+            UpdateFrameModeControls();
+        }
+
+        /// <summary>
+        /// "color:#333;width:200px;" gives color → #333 and width → 200px. Parts without a colon
+        /// are dropped.
+        /// </summary>
+        private static Dictionary<string, string> ParseCss(string css)
+        {
+            Dictionary<string, string> styles = new Dictionary<string, string>();
+            foreach (string part in css.Split(';'))
+            {
+                int colon = part.IndexOf(':');
+                if (colon > 0) styles[part.Substring(0, colon).Trim()] = part.Substring(colon + 1).Trim();
+            }
+            return styles;
+        }
+
+        /// <summary>
+        /// "rgba(255,0,0,0.5)" gives red with alpha 127. Any other form gives opaque white.
+        /// </summary>
+        private static Color ParseRgba(string value)
+        {
+            string[] parts = value.Replace("rgba(", string.Empty).Replace(")", string.Empty).Split(',');
+            try
+            {
+                return Color.FromArgb((int)(float.Parse(parts[3], CultureInfo.InvariantCulture) * 255), int.Parse(parts[0]), int.Parse(parts[1]), int.Parse(parts[2]));
+            }
+            catch (Exception)
+            {
+                return Color.White;
             }
         }
 
