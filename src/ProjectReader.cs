@@ -76,7 +76,7 @@ namespace Spotter
             //gif
             _project.LoopGif = XmlHelpers.XmlElementToBool(_xmlDoc, "loopGif", true, out childNode);            
             _project.PublishGifPath = XmlHelpers.XmlElementToString(_xmlDoc, "publishGifPath", string.Empty, out childNode);
-            _project.GIFLoopPeriod = XmlHelpers.XmlElementToInt(_xmlDoc, "gifLoopPeriod", 0, out childNode);
+            _project.GIFLoopPeriod = XmlHelpers.XmlElementToInt(_xmlDoc, "gifLoopPeriod", 1, out childNode);
             _project.GIFQuality = XmlHelpers.XmlElementToInt(_xmlDoc, "gifQuality", 16, out childNode);
 
             //zip

@@ -7,15 +7,18 @@ namespace Spotter.Tests
     public class StartTests
     {
         [Fact]
-        public void MainWindowOpensInTrialWithItsFourTabsAndCloses()
+        public void MainWindowOpensInTrialWithItsFourTabsAndThePromoAndCloses()
         {
             SpotterForm form = new SpotterForm(string.Empty);
             form.Show();
-            Application.DoEvents();
+
+            // The Trial promo opens once the window has settled.
+            string promo = TestProjects.PumpUntil(() => false, seconds: 5);
 
             TabControl tabs = form.Controls.Find("_uiPanesTabControl", true).OfType<TabControl>().Single();
             Assert.Equal(new[] { "Interface", "Control", "Hotspots", "Images" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
             Assert.Equal(Portable.Licensing.LicenseType.Trial, SpotterForm.LicenseType);
+            Assert.Equal(new PurchaseForm().Text, promo);
 
             form.Close();
             Application.DoEvents();

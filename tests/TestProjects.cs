@@ -2,6 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace Spotter.Tests
 {
@@ -48,6 +51,37 @@ namespace Spotter.Tests
             WriteFrames(project.ProjectOrigImagePath, frames);
             project.Load(true);
             return project;
+        }
+
+        /// <summary>
+        /// Runs start, then pumps the UI until done is true or a modal dialog opens, which is answered (OK or Yes
+        /// when answerYes, else Cancel or No); returns what it showed (a message box's message,
+        /// another dialog's title), or null.
+        /// </summary>
+        public static string PumpUntil(Func<bool> done, bool answerYes = false, int seconds = 20, Action start = null)
+        {
+            string message = null;
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+            answer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null || message != null)
+                    return;
+                message = dialog is CustomMessageForm ? dialog.Controls.Find("_uiMessageLabel", false)[0].Text : dialog.Text;
+                dialog.DialogResult = answerYes ? DialogResult.OK : DialogResult.Cancel;
+            };
+            answer.Start();
+            start?.Invoke();
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (message == null && !done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            answer.Stop();
+            answer.Dispose();
+            Application.DoEvents();
+            return message;
         }
 
         public static Project SaveAndReopen(Project project)
