@@ -44,27 +44,27 @@ namespace Spotter
 
         private void OnFacebookLinkLinkClicked(object sender, System.EventArgs e)
         {
-            Process.Start("https://www.facebook.com/exampleviews");
+            FileHelpers.OpenWithSystem("https://www.facebook.com/exampleviews");
         }
 
         private void OnTwitterLinkLinkClicked(object sender, System.EventArgs e)
         {
-            Process.Start("https://twitter.com/exampleviews");
+            FileHelpers.OpenWithSystem("https://twitter.com/exampleviews");
         }
 
         private void OnRSSLinkLinkClicked(object sender, System.EventArgs e)
         {
-            Process.Start("https://www.vendor.example/blog");
+            FileHelpers.OpenWithSystem("https://www.vendor.example/blog");
         }
 
         private void OnYoutubeLinkLinkClicked(object sender, System.EventArgs e)
         {
-            Process.Start("https://www.youtube.com/user/exampleviews");
+            FileHelpers.OpenWithSystem("https://www.youtube.com/user/exampleviews");
         }
 
         private void OnWebsiteLinkClick(object sender, System.EventArgs e)
         {
-            Process.Start("https://www.vendor.example/");
+            FileHelpers.OpenWithSystem("https://www.vendor.example/");
         }
 
         private void OnAddLicenseBtnClick(object sender, System.EventArgs e)
@@ -92,7 +92,7 @@ namespace Spotter
 
         private void OnForumLinkClick(object sender, System.EventArgs e)
         {
-            Process.Start("https://forum.vendor.example/");
+            FileHelpers.OpenWithSystem("https://forum.vendor.example/");
         }
 
         protected override void Dispose(bool disposing)

@@ -8,6 +8,18 @@ namespace Spotter
     static class FileHelpers
     {
         /// <summary>
+        /// Opens a web address, file or folder with the system's opener. Mono on Linux no longer
+        /// hands them to xdg-open by itself, as it hands them to open on macOS.
+        /// </summary>
+        public static void OpenWithSystem(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix && !File.Exists("/usr/bin/open"))
+                System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
+            else
+                System.Diagnostics.Process.Start(target);
+        }
+
+        /// <summary>
         /// Returns files of one type only: .jpg if any exist, else .jpeg, else .png; an empty array
         /// when none match.
         /// </summary>

@@ -128,7 +128,7 @@ namespace Spotter
 		private void OnPurchaseBtnClick(object sender, EventArgs e)
 		{
 			// A PRO licence gives type=1; every other licence type gives type=2.
-			Process.Start(string.Format("{0}?type={1}", "https://www.vendor.example/products/product-viewer/upgrade.aspx", _upgradeLic.Type.ToString() == "PRO" ? 1 : 2));
+			FileHelpers.OpenWithSystem(string.Format("{0}?type={1}", "https://www.vendor.example/products/product-viewer/upgrade.aspx", _upgradeLic.Type.ToString() == "PRO" ? 1 : 2));
 		}
 
 		private void OnCancelBtnClick(object sender, EventArgs e)

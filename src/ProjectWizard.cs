@@ -316,7 +316,7 @@ namespace Spotter
 		/// <param name="e">Event Args</param>
 		void OnPixRiotInfoBtnClick(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("https://www.pritetia360.com/services/pixriot.aspx");
+			FileHelpers.OpenWithSystem("https://www.pritetia360.com/services/pixriot.aspx");
 		}
 		
 		/// <summary>

@@ -111,8 +111,7 @@ namespace Spotter
             {
                 string pagePath = Path.ChangeExtension(project.PublishGifPath, null) + "_preview.html";
                 File.WriteAllText(pagePath, new PublishTemplateGIF().GetTemplate(project, null));
-                // Mono hands no file to the desktop by itself, so xdg-open opens the page.
-                Process.Start("xdg-open", "\"" + pagePath + "\"");
+                FileHelpers.OpenWithSystem(pagePath);
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
@@ -94,8 +93,7 @@ namespace Spotter
 
             if (project.ZipFolderOpen)
             {
-                // As for the GIF preview page, xdg-open opens the folder under Mono.
-                Process.Start("xdg-open", "\"" + project.ZipFolder + "\"");
+                FileHelpers.OpenWithSystem(project.ZipFolder);
             }
         }
 

@@ -23,7 +23,7 @@ namespace Spotter
         private void OnPurchaseFormClick(object sender, EventArgs e)
         {
             // If this launch throws, the window stays open.
-            Process.Start("http://www.shop.example/pricing.aspx");
+            FileHelpers.OpenWithSystem("http://www.shop.example/pricing.aspx");
             Close();
         }
 

@@ -158,7 +158,7 @@ namespace Spotter
                 if (_indicatorMap.TryGetValue(SelectedIndicatorName, out filePath))
                 {
                     // Opens the file with the application Windows associates with its type.
-                    System.Diagnostics.Process.Start(filePath);
+                    FileHelpers.OpenWithSystem(filePath);
                 }
             }
         }

@@ -2155,7 +2155,7 @@ namespace Spotter
 		/// </summary>
 		private void OnSiteLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.vendor.example");
+			FileHelpers.OpenWithSystem("http://www.vendor.example");
 		}
 
 		#endregion Undocumented events
@@ -2929,12 +2929,12 @@ namespace Spotter
 
 		private void OnHelpBtnClick(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("https://downloads.vendor.example/Resources/Readme.pdf");
+			FileHelpers.OpenWithSystem("https://downloads.vendor.example/Resources/Readme.pdf");
 		}
 
 		private void OnGetPROLicense(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.vendor.example/360-product-viewer-buy.html");
+			FileHelpers.OpenWithSystem("http://www.vendor.example/360-product-viewer-buy.html");
 		}
 
 		#region Coordinate system
@@ -3161,11 +3161,11 @@ namespace Spotter
 			};
 			AppKit.NSMenuItem forumBtn = new AppKit.NSMenuItem("Community Forum");
 			forumBtn.Activated += delegate(object sender, System.EventArgs e) {
-				System.Diagnostics.Process.Start("https://forum.vendor.example/forum/");
+				FileHelpers.OpenWithSystem("https://forum.vendor.example/forum/");
 			};
 			AppKit.NSMenuItem supportBtn = new AppKit.NSMenuItem("Contact Support");
 			supportBtn.Activated += delegate(object sender, System.EventArgs e) {
-				System.Diagnostics.Process.Start("https://www.vendor.example/support.aspx");
+				FileHelpers.OpenWithSystem("https://www.vendor.example/support.aspx");
 			};
 
 			helpMenu.AddItem(userBtn);

@@ -79,7 +79,7 @@ namespace Spotter
              form.CheckStartup = checkAtStartup;
              if (form.ShowDialog(parent) == DialogResult.OK)
              {
-                 System.Diagnostics.Process.Start(payload.UpgradeURL);
+                 FileHelpers.OpenWithSystem(payload.UpgradeURL);
              }
 
              AppConfig.CONFIG.CheckStartupUpgrade = form.CheckStartup;
@@ -113,7 +113,7 @@ namespace Spotter
             form.CheckStartup = true;
             if (form.ShowDialog(parent) == DialogResult.OK)
             {
-                System.Diagnostics.Process.Start(payload.UpgradeURL);
+                FileHelpers.OpenWithSystem(payload.UpgradeURL);
             }
             AppConfig.CONFIG.CheckStartupUpgrade = form.CheckStartup;
         }
