@@ -24,5 +24,32 @@ namespace Spotter.Tests
             Application.DoEvents();
             Assert.True(form.IsDisposed);
         }
+
+        [Fact]
+        public void RewrittenProjectFileOffersAReloadThatReadsIt()
+        {
+            Project project = TestProjects.NewProject(3, name: "Watched");
+            project.ProjectFileMonitor = true;
+            project.Save(new CoordinateSystem(1, 1, new System.Drawing.PointF()));
+            string projectFile = System.IO.Path.Combine(project.ProjectPath, "watched.xml.wr360");
+            SpotterForm form = new SpotterForm(string.Empty);
+            form.Show();
+            TestProjects.PumpUntil(() => false, seconds: 5);
+            form.XamarinDelayLoad(projectFile);
+            TestProjects.PumpUntil(() => false, seconds: 1);
+
+            // Another program writes the project anew, with another skin.
+            string text = System.IO.File.ReadAllText(projectFile).Replace("<skinType>0</skinType>", "<skinType>2</skinType>");
+            System.IO.File.Delete(projectFile);
+            System.IO.File.WriteAllText(projectFile, text);
+            string prompt = TestProjects.PumpUntil(() => false, true, 10);
+            TestProjects.PumpUntil(() => false, seconds: 1);
+
+            Assert.Equal("Project has been modified. Reload?", prompt);
+            Project reloaded = (Project)typeof(SpotterForm).GetField("_project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            Assert.Equal(ViewerSkin.SkinType.round, reloaded.SkinType);
+            // The settings are written once a process, when its window closes, as the first test did.
+            form.Dispose();
+        }
     }
 }
