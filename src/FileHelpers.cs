@@ -13,7 +13,7 @@ namespace Spotter
         /// </summary>
         public static void OpenWithSystem(string target)
         {
-            if (Environment.OSVersion.Platform == PlatformID.Unix && !File.Exists("/usr/bin/open"))
+            if (Environment.OSVersion.Platform == PlatformID.Unix && !Directory.Exists("/Applications"))
                 System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
             else
                 System.Diagnostics.Process.Start(target);
