@@ -2205,7 +2205,10 @@ namespace Spotter
 		/// </summary>
 		private void RemoveCurrentSpotPoint()
 		{
-			// Requires a current spot. Polygon spots also lose the selected figure on this image.
+			// Nothing to remove without a current spot. Polygon spots also lose the selected figure
+			// on this image.
+			if (_project.HotspotsSettings.CurrentSpot == null)
+				return;
 			if (_project.HotspotsSettings.CurrentSpot.IsPoly)
 			{
 				_project.HotspotsSettings.CurrentSpot.PolyPath.RemoveSelectedFigure(
