@@ -65,6 +65,7 @@ namespace Spotter
             _config.Speed = (int)_uiSpeedNum.Value;
             _config.Delay = (int)_uiDelayNum.Value;
             _config.Port = _uiPortCombo.Text;
+            _resetPortCallback();
 
             DialogResult = DialogResult.OK;
             Close();

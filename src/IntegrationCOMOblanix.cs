@@ -19,6 +19,7 @@ namespace Spotter
         private IntegrationCOMConfig _config;
         private IntegrationCOMPort _port;
         private bool _oblanixReady;
+        private Action _queuedCommand;
         public event Action<string> OnUpdateCommands;
         public event Action<string> OnError;
 
@@ -121,10 +122,12 @@ namespace Spotter
 
         /// <summary>
         /// With a port whose handshake is done, the callback runs at once. Before the handshake
-        /// only the connect request is sent again, and this call's callback is not run here.
+        /// only the connect request is sent, and the connect reply runs the last command queued,
+        /// as on a ready port.
         /// </summary>
         private void InitPortAndRun(Action commandCallback, bool waitMoveComplete = true)
         {
+            _queuedCommand = () => InitPortAndRun(commandCallback, waitMoveComplete);
             if (_port != null)
             {
                 if (_oblanixReady)
@@ -157,7 +160,7 @@ namespace Spotter
                         }
                         else
                         {
-                            commandCallback();
+                            _queuedCommand();
                         }
                     }
 
@@ -169,8 +172,8 @@ namespace Spotter
 
                     return 1;
                 };
-                // If a start or send fails, the new port is never stored in _port, so the next
-                // command tries to create it again.
+                // If a start or send fails, _port is left empty, so the next command tries to
+                // create it again.
                 if (!port.Start())
                 {
                     port.Stop();
@@ -178,15 +181,16 @@ namespace Spotter
                     return;
                 }
 
+                // Assigned before the connect request, because the reply handler, which may run
+                // at once, sends through _port.
+                _port = port;
                 if (!port.SendCommand(_config.PORT_MSG_CONNECT_REQ))
                 {
-                    port.Stop();
+                    ResetPort();
                     SetError(ERROR_MSG_CANNOT_SEND_COMMAND);
                     return;
                 }
                 DisableCommandsAndWait(waitMoveComplete);
-                // Assigned only after Start and the connect request both succeed.
-                _port = port;
             }
         }
 
@@ -218,11 +222,12 @@ namespace Spotter
             // fires once.
             waitTimer.Elapsed += new ElapsedEventHandler((source, e) =>
             {
-                // Re-enables only if no connect reply came within 5 s. Otherwise the completion
-                // reply does it.
+                // Re-enables, with an error, only if no connect reply came within 5 s. Otherwise
+                // the queued command's own wait does it.
                 if (!_oblanixReady)
                 {
                     EnableCommands(true);
+                    SetError(ERROR_MSG_CANNOT_SEND_COMMAND);
                 }
                 waitTimer.Enabled = false;
             });

@@ -4,12 +4,13 @@ namespace Spotter
 {
     /// <summary>
     /// Toolbar button of an integration command; the command that is running is shown as blocking.
+    /// It has no hover highlight, which would paint over that colour.
     /// </summary>
     internal class IntegrationCommandButton : LabelButton
     {
         private bool _blocking;
 
-        public IntegrationCommandButton(IIntegrationCommand command) : base(true)
+        public IntegrationCommandButton(IIntegrationCommand command) : base(false)
         {
             Command = command;
             Image = command.Image;

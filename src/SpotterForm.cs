@@ -1407,6 +1407,7 @@ namespace Spotter
 
 			_uiHotspotPicBox.Init(_project);
 
+			_project.Integration = new IntegrationCOMOblanix();
 			if (_project.Integration != null)
 			{
 				_uiIntegrationControl.SetIntegration(_project.Integration);
