@@ -52,10 +52,10 @@ namespace Spotter
                 stubImagename = stubImagename + "?t=" + ts.ToString();
             }
 
-            // Width over height to two decimals, for example 800 by 600 gives "1.33". A zero
-            // height gives a non-numeric string rather than an exception, because the division is
-            // done in float.
-            htmlContent = htmlContent.Replace("[%IMAGEASPECT%]", ((float)project.ViewerSize.Width / (float)project.ViewerSize.Height).ToString("0.00"));
+            // Width over height to two decimals with a dot in every culture, for example 800 by
+            // 600 gives "1.33". A zero height gives a non-numeric string rather than an exception,
+            // because the division is done in float.
+            htmlContent = htmlContent.Replace("[%IMAGEASPECT%]", ((float)project.ViewerSize.Width / (float)project.ViewerSize.Height).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
             htmlContent = htmlContent.Replace("[%STUBIMAGE%]", stubImagename);
 
             htmlContent = ProcessGoogleTracking(htmlContent, project);
