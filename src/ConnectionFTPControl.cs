@@ -28,7 +28,9 @@ namespace Spotter
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            Reset();
+            if (_connection == null)
+                Reset();
+            base.OnLoad(e);
         }
 
         

@@ -20,6 +20,14 @@ namespace Spotter
         private System.Windows.Forms.CheckBox _uiLaunchLocalCheck;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.ComboBox _uiBrowserCombo;
+        private System.Windows.Forms.Button _uiAnalyticsBtn;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.ComboBox _uiConnectionCombo;
+        private System.Windows.Forms.Button _uiAddConnectionBtn;
+        private System.Windows.Forms.Button _uiRemoveConnectionBtn;
+        private System.Windows.Forms.CheckBox _uiLaunchRemoteCheck;
+        private Spotter.ConnectionFTPControl _uiConnectionControl;
+        private System.Windows.Forms.ToolTip _uiTooltip;
         private System.Windows.Forms.Label _uiStatusLbl;
         private System.Windows.Forms.Button _uiPublishBtn;
         private System.Windows.Forms.Button _uiCloseBtn;
@@ -44,6 +52,14 @@ namespace Spotter
             this._uiLaunchLocalCheck = new System.Windows.Forms.CheckBox();
             this.label7 = new System.Windows.Forms.Label();
             this._uiBrowserCombo = new System.Windows.Forms.ComboBox();
+            this._uiAnalyticsBtn = new System.Windows.Forms.Button();
+            this.label8 = new System.Windows.Forms.Label();
+            this._uiConnectionCombo = new System.Windows.Forms.ComboBox();
+            this._uiAddConnectionBtn = new System.Windows.Forms.Button();
+            this._uiRemoveConnectionBtn = new System.Windows.Forms.Button();
+            this._uiLaunchRemoteCheck = new System.Windows.Forms.CheckBox();
+            this._uiConnectionControl = new Spotter.ConnectionFTPControl();
+            this._uiTooltip = new System.Windows.Forms.ToolTip();
             this._uiStatusLbl = new System.Windows.Forms.Label();
             this._uiPublishBtn = new System.Windows.Forms.Button();
             this._uiCloseBtn = new System.Windows.Forms.Button();
@@ -117,6 +133,16 @@ namespace Spotter
             this._uiTemplateCombo.Size = new System.Drawing.Size(200, 21);
             this._uiTemplateCombo.TabIndex = 3;
             this._uiTemplateCombo.SelectedIndexChanged += new System.EventHandler(this.OnSettingChanged);
+            // 
+            // _uiAnalyticsBtn
+            // 
+            this._uiAnalyticsBtn.Location = new System.Drawing.Point(320, 76);
+            this._uiAnalyticsBtn.Name = "_uiAnalyticsBtn";
+            this._uiAnalyticsBtn.Size = new System.Drawing.Size(90, 23);
+            this._uiAnalyticsBtn.TabIndex = 13;
+            this._uiAnalyticsBtn.Text = "Analytics...";
+            this._uiAnalyticsBtn.UseVisualStyleBackColor = true;
+            this._uiAnalyticsBtn.Click += new System.EventHandler(this.OnAnalyticsBtnClick);
             // 
             // label4
             // 
@@ -222,16 +248,77 @@ namespace Spotter
             this._uiBrowserCombo.TabIndex = 10;
             this._uiBrowserCombo.SelectedIndexChanged += new System.EventHandler(this.OnSettingChanged);
             // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(12, 215);
+            this.label8.Name = "label8";
+            this.label8.Text = "Upload to:";
+            // 
+            // _uiConnectionCombo
+            // 
+            this._uiConnectionCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this._uiConnectionCombo.FormattingEnabled = true;
+            this._uiConnectionCombo.Items.AddRange(new object[] {
+            "None"});
+            this._uiConnectionCombo.Location = new System.Drawing.Point(110, 212);
+            this._uiConnectionCombo.Name = "_uiConnectionCombo";
+            this._uiConnectionCombo.Size = new System.Drawing.Size(150, 21);
+            this._uiConnectionCombo.TabIndex = 14;
+            this._uiConnectionCombo.SelectedIndexChanged += new System.EventHandler(this.OnConnectionComboChanged);
+            // 
+            // _uiAddConnectionBtn
+            // 
+            this._uiAddConnectionBtn.Image = ((System.Drawing.Image)(Properties.Resources.plus));
+            this._uiAddConnectionBtn.Location = new System.Drawing.Point(264, 211);
+            this._uiAddConnectionBtn.Name = "_uiAddConnectionBtn";
+            this._uiAddConnectionBtn.Size = new System.Drawing.Size(26, 22);
+            this._uiAddConnectionBtn.TabIndex = 15;
+            this._uiAddConnectionBtn.UseVisualStyleBackColor = true;
+            this._uiTooltip.SetToolTip(this._uiAddConnectionBtn, "Add an FTP connection");
+            this._uiAddConnectionBtn.Click += new System.EventHandler(this.OnAddConnectionBtnClick);
+            // 
+            // _uiRemoveConnectionBtn
+            // 
+            this._uiRemoveConnectionBtn.Image = ((System.Drawing.Image)(Properties.Resources.minus_circle));
+            this._uiRemoveConnectionBtn.Location = new System.Drawing.Point(292, 211);
+            this._uiRemoveConnectionBtn.Name = "_uiRemoveConnectionBtn";
+            this._uiRemoveConnectionBtn.Size = new System.Drawing.Size(26, 22);
+            this._uiRemoveConnectionBtn.TabIndex = 16;
+            this._uiRemoveConnectionBtn.UseVisualStyleBackColor = true;
+            this._uiTooltip.SetToolTip(this._uiRemoveConnectionBtn, "Remove this connection");
+            this._uiRemoveConnectionBtn.Click += new System.EventHandler(this.OnRemoveConnectionBtnClick);
+            // 
+            // _uiLaunchRemoteCheck
+            // 
+            this._uiLaunchRemoteCheck.AutoSize = true;
+            this._uiLaunchRemoteCheck.Location = new System.Drawing.Point(334, 214);
+            this._uiLaunchRemoteCheck.Name = "_uiLaunchRemoteCheck";
+            this._uiLaunchRemoteCheck.TabIndex = 17;
+            this._uiLaunchRemoteCheck.Text = "Launch remote browser";
+            this._uiLaunchRemoteCheck.UseVisualStyleBackColor = true;
+            this._uiLaunchRemoteCheck.CheckedChanged += new System.EventHandler(this.OnSettingChanged);
+            // 
+            // _uiConnectionControl
+            // 
+            // Placed so that its fields line up with the dialog's; wide enough for its fields when
+            // the font scales them.
+            this._uiConnectionControl.Location = new System.Drawing.Point(39, 240);
+            this._uiConnectionControl.Name = "_uiConnectionControl";
+            this._uiConnectionControl.Size = new System.Drawing.Size(330, 245);
+            this._uiConnectionControl.TabIndex = 18;
+            this._uiConnectionControl.AliasUpdated += new System.Action<string>(this.OnConnectionAliasUpdated);
+            // 
             // _uiStatusLbl
             // 
             this._uiStatusLbl.AutoEllipsis = true;
-            this._uiStatusLbl.Location = new System.Drawing.Point(12, 336);
+            this._uiStatusLbl.Location = new System.Drawing.Point(12, 492);
             this._uiStatusLbl.Name = "_uiStatusLbl";
             this._uiStatusLbl.Size = new System.Drawing.Size(496, 13);
             // 
             // _uiPublishBtn
             // 
-            this._uiPublishBtn.Location = new System.Drawing.Point(350, 358);
+            this._uiPublishBtn.Location = new System.Drawing.Point(350, 514);
             this._uiPublishBtn.Name = "_uiPublishBtn";
             this._uiPublishBtn.Padding = new System.Windows.Forms.Padding(3, 0, 0, 0);
             this._uiPublishBtn.Size = new System.Drawing.Size(78, 32);
@@ -243,7 +330,7 @@ namespace Spotter
             // 
             // _uiCloseBtn
             // 
-            this._uiCloseBtn.Location = new System.Drawing.Point(430, 358);
+            this._uiCloseBtn.Location = new System.Drawing.Point(430, 514);
             this._uiCloseBtn.Name = "_uiCloseBtn";
             this._uiCloseBtn.Padding = new System.Windows.Forms.Padding(3, 0, 0, 0);
             this._uiCloseBtn.Size = new System.Drawing.Size(78, 32);
@@ -260,12 +347,17 @@ namespace Spotter
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Font = new System.Drawing.Font("Helvetica Regular", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            // The space between the browser options and the status line is kept for the upload
-            // options.
-            this.ClientSize = new System.Drawing.Size(520, 400);
+            this.ClientSize = new System.Drawing.Size(520, 556);
             this.Controls.Add(this._uiCloseBtn);
             this.Controls.Add(this._uiPublishBtn);
             this.Controls.Add(this._uiStatusLbl);
+            this.Controls.Add(this._uiConnectionControl);
+            this.Controls.Add(this._uiLaunchRemoteCheck);
+            this.Controls.Add(this._uiRemoveConnectionBtn);
+            this.Controls.Add(this._uiAddConnectionBtn);
+            this.Controls.Add(this._uiConnectionCombo);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this._uiAnalyticsBtn);
             this.Controls.Add(this._uiBrowserCombo);
             this.Controls.Add(this.label7);
             this.Controls.Add(this._uiLaunchLocalCheck);

@@ -11,8 +11,10 @@ namespace Spotter
     /// <summary>
     /// Publishes the project into its publish folder: the frames, the viewer config named after the
     /// view, the page from the chosen template and the viewer script; then previews the page in a
-    /// browser through the local web server. Every settings change is written to the project at
-    /// once. With runOnLoad the publish starts when the dialog shows and the dialog closes after it.
+    /// browser through the local web server, and uploads it through the project's active connection.
+    /// Every settings change is written to the project at once; the connections are edited here and
+    /// kept in the app config. With runOnLoad the publish starts when the dialog shows and the
+    /// dialog closes after it.
     /// </summary>
     internal partial class PublishForm : Form, IParentNotify
     {
@@ -33,6 +35,8 @@ namespace Spotter
         private Project _project;
         private bool _runOnLoad;
         private bool _loaded;
+        // The connection shown in the editor, or null for "None".
+        private IConnection _connection;
 
         public event PaneValuesChanged ValuesChanged;
 
@@ -55,6 +59,10 @@ namespace Spotter
             _uiSkipImagesCheck.Checked = _project.SkipImagePublishing;
             _uiLaunchLocalCheck.Checked = _project.LaunchLocalBrowser;
             _uiBrowserCombo.SelectedIndex = Math.Max(0, _uiBrowserCombo.Items.IndexOf(_project.TestBrowser));
+            foreach (string alias in AppConfig.CONFIG.Connections.Keys)
+                _uiConnectionCombo.Items.Add(alias);
+            _uiConnectionCombo.SelectedIndex = Math.Max(0, _uiConnectionCombo.Items.IndexOf(_project.ActiveConnection));
+            _uiLaunchRemoteCheck.Checked = _project.LaunchRemoteBrowser;
             UpdateControlState();
             _loaded = true;
             base.OnLoad(e);
@@ -87,6 +95,8 @@ namespace Spotter
             _project.SkipImagePublishing = _uiSkipImagesCheck.Checked;
             _project.LaunchLocalBrowser = _uiLaunchLocalCheck.Checked;
             _project.TestBrowser = _uiBrowserCombo.SelectedIndex == 0 ? string.Empty : _uiBrowserCombo.Text;
+            _project.ActiveConnection = _connection == null ? string.Empty : _connection.Alias;
+            _project.LaunchRemoteBrowser = _uiLaunchRemoteCheck.Checked;
         }
 
         private void UpdateControlState()
@@ -94,6 +104,8 @@ namespace Spotter
             _uiJpgQualityNum.Enabled = _uiFormatCombo.SelectedIndex == 0;
             _uiWebpQualityNum.Enabled = _uiFormatCombo.SelectedIndex == 2;
             _uiBrowserCombo.Enabled = _uiLaunchLocalCheck.Checked;
+            _uiRemoveConnectionBtn.Enabled = _connection != null;
+            _uiLaunchRemoteCheck.Enabled = _connection != null;
             _uiPublishBtn.Enabled = _uiPublishPathEdit.Text.Length > 0 && _uiViewNameEdit.Text.Length > 0;
         }
 
@@ -127,11 +139,131 @@ namespace Spotter
             Close();
         }
 
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            e.Cancel = !SaveConnection();
+            base.OnFormClosing(e);
+        }
+
+        private void OnAnalyticsBtnClick(object sender, EventArgs e)
+        {
+            using (AnalyticsOptionsForm dlg = new AnalyticsOptionsForm(_project.ViewName, _project))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK && ValuesChanged != null)
+                    ValuesChanged(this, NotifyMessages.PaneMessages.ValuesChanged);
+            }
+        }
+
+        #region Connections
+
         /// <summary>
-        /// Writes the publish and opens the preview; an error is shown and gives false.
+        /// The picked connection is the project's upload target, and the editor shows it.
+        /// </summary>
+        private void OnConnectionComboChanged(object sender, EventArgs e)
+        {
+            SaveConnection();
+            _connection = _uiConnectionCombo.SelectedIndex > 0 ? AppConfig.CONFIG.Connections[_uiConnectionCombo.Text] : null;
+            if (_connection != null)
+                _uiConnectionControl.CurrentConnection = _connection;
+            else
+                _uiConnectionControl.Reset();
+            UpdateControlState();
+            OnSettingChanged(sender, e);
+        }
+
+        private void OnAddConnectionBtnClick(object sender, EventArgs e)
+        {
+            ConnectionFTP connection = new ConnectionFTP();
+            connection.Alias = "FTP";
+            for (int i = 2; AppConfig.CONFIG.Connections.ContainsKey(connection.Alias); i++)
+                connection.Alias = "FTP " + i;
+            AppConfig.CONFIG.Connections.Add(connection.Alias, connection);
+            _uiConnectionCombo.SelectedIndex = _uiConnectionCombo.Items.Add(connection.Alias);
+        }
+
+        private void OnRemoveConnectionBtnClick(object sender, EventArgs e)
+        {
+            AppConfig.CONFIG.Connections.Remove(_connection.Alias);
+            _connection = null;
+            _uiConnectionCombo.Items.RemoveAt(_uiConnectionCombo.SelectedIndex);
+            _uiConnectionCombo.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// The connections are kept by alias: the edited one moves to the new alias unless it is
+        /// empty or another connection's.
+        /// </summary>
+        private void OnConnectionAliasUpdated(string alias)
+        {
+            if (_connection == null || alias.Length == 0 || AppConfig.CONFIG.Connections.ContainsKey(alias))
+                return;
+            AppConfig.CONFIG.Connections.Remove(_connection.Alias);
+            AppConfig.CONFIG.Connections.Add(alias, _connection);
+            _connection.Alias = alias;
+            _uiConnectionCombo.Items[_uiConnectionCombo.SelectedIndex] = alias;
+            OnSettingChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Writes the editor's fields into the connection it shows, which keeps the alias it is
+        /// kept by; false when the fields are refused.
+        /// </summary>
+        private bool SaveConnection()
+        {
+            if (_connection == null)
+                return true;
+            string alias = _connection.Alias;
+            bool saved = _uiConnectionControl.Save();
+            _connection.Alias = alias;
+            return saved;
+        }
+
+        /// <summary>
+        /// Creates the remote folders and uploads the frames and the files beside the page, and
+        /// unless the connection uploads assets only, the page and the viewer too. A failed
+        /// connection is told in the status line and uploads nothing.
+        /// </summary>
+        private void Upload(string imagesFolder, List<string> assetFiles)
+        {
+            string imagesName = new DirectoryInfo(imagesFolder).Name;
+            _connection.LogStatus += OnUploadStatus;
+            try
+            {
+                _connection.InitConnection();
+                _connection.CreateFolder(imagesName, "/");
+                _connection.UploadFolder(imagesFolder, imagesName);
+                foreach (string file in assetFiles)
+                    _connection.UploadFile(file, "/");
+                if (!_connection.UploadAssetsOnly)
+                {
+                    _connection.CreateFolder("viewer", "/");
+                    _connection.UploadFolder(Path.Combine(_project.PublishPath, "viewer"), "viewer");
+                    _connection.UploadFile(Path.Combine(_project.PublishPath, _project.ViewName + ".html"), "/");
+                    if (_project.LaunchRemoteBrowser)
+                        FileHelpers.OpenWithSystem(_connection.WebPath + Uri.EscapeDataString(_project.ViewName) + ".html");
+                }
+            }
+            finally
+            {
+                _connection.ReleaseConnection();
+                _connection.LogStatus -= OnUploadStatus;
+            }
+        }
+
+        private void OnUploadStatus(string status)
+        {
+            _uiStatusLbl.Text = status;
+            _uiStatusLbl.Refresh();
+        }
+        #endregion
+
+        /// <summary>
+        /// Writes the publish, uploads it and opens the preview; an error is shown and gives false.
         /// </summary>
         private bool Publish()
         {
+            if (!SaveConnection())
+                return false;
             SaveValues();
             _uiPublishBtn.Enabled = false;
             Cursor = Cursors.WaitCursor;
@@ -147,7 +279,7 @@ namespace Spotter
                 Directory.CreateDirectory(imagesFolder);
                 if (!_project.SkipImagePublishing)
                     PublishImages(imagesFolder, extension);
-                WriteConfig(extension);
+                List<string> assetFiles = WriteConfig(extension);
                 CopyFiles(Path.Combine(_project.ProjectOrigImagePath, "spots"), Path.Combine(imagesFolder, "spots"));
                 CopyFiles(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "viewer"), Path.Combine(_project.PublishPath, "viewer"));
 
@@ -155,6 +287,8 @@ namespace Spotter
                 File.WriteAllText(Path.Combine(_project.PublishPath, _project.ViewName + ".html"), template.GetTemplate(_project, new DirectoryInfo(imagesFolder)));
 
                 _uiStatusLbl.Text = "Published to " + _project.PublishPath;
+                if (_connection != null)
+                    Upload(imagesFolder, assetFiles);
                 if (_project.LaunchLocalBrowser)
                     LaunchPreview();
                 return true;
@@ -197,10 +331,11 @@ namespace Spotter
         /// <summary>
         /// Written as Project.Save writes the project's config, then the frame paths take the
         /// published extension. Hotspot polygons are kept in image coordinates, which any
-        /// coordinate system gives back unchanged.
+        /// coordinate system gives back unchanged. Gives the files it wrote beside the page.
         /// </summary>
-        private void WriteConfig(string extension)
+        private List<string> WriteConfig(string extension)
         {
+            List<string> files = new List<string>();
             XmlDocument configDoc = (XmlDocument)_project.XmlTemplate.Clone();
             ConfigWriter configWriter = new ConfigWriter(configDoc, _project, new CoordinateSystem(1, 1, new PointF()));
             configWriter.WriteUserInterface(_project.UserInterface);
@@ -221,10 +356,15 @@ namespace Spotter
             foreach (Hotspot hotspot in _project.HotspotsSettings.AllSpots.Values)
             {
                 if (!hotspot.IsPoly && !string.IsNullOrEmpty(hotspot.IndicatorImage) && File.Exists(Path.Combine(indicatorFolder, hotspot.IndicatorImage)))
-                    File.Copy(Path.Combine(indicatorFolder, hotspot.IndicatorImage), Path.Combine(_project.PublishPath, hotspot.IndicatorImage), true);
+                {
+                    files.Add(Path.Combine(_project.PublishPath, hotspot.IndicatorImage));
+                    File.Copy(Path.Combine(indicatorFolder, hotspot.IndicatorImage), files[files.Count - 1], true);
+                }
             }
 
-            configDoc.Save(Path.Combine(_project.PublishPath, _project.ViewName + ".xml"));
+            files.Add(Path.Combine(_project.PublishPath, _project.ViewName + ".xml"));
+            configDoc.Save(files[files.Count - 1]);
+            return files;
         }
 
         private static void CopyFiles(string srcFolder, string dstFolder)
