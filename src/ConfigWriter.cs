@@ -183,7 +183,9 @@ namespace Spotter
 
                     if (hotspot.IsPoly)
                     {
-                        // create complex polygon hotspot
+                        // create complex polygon hotspot. A polygon spot with no outline yet (a
+                        // copy, or one read back without any) has no path and no node here.
+                        if (hotspot.PolyPath == null) continue;
                         hotspot.PolyPath.CoordSystem = this._coordSystem;
                         AdjustableRegionFrameInfo polyInfo = hotspot.PolyPath.GetFrameInfo(fileInfo.Name);
                         // A polygon with no outline for this frame file gets no hotspot node on

@@ -183,6 +183,8 @@ namespace Spotter {
       _wrap = copySpot._wrap;
       _minIndicatorScale = copySpot.MinIndicatorScale;
       _projectData = new HotspotProjectData( copySpot._projectData );
+      // The copy's data goes by the copy's name, which ProjectReader looks the spot up by.
+      _projectData.Name = _name;
 
       _isPoly = copySpot._isPoly;
       _polyStyles = new HotspotPolyStyles( copySpot.PolyStyles );

@@ -111,6 +111,7 @@ namespace Spotter {
         /// </summary>
         public void UpdateOnMouseWheel(int curImageIndex, int delta) {
             if (_project.ShowSpotMagnify && _project.HotspotsSettings.CurrentSpot != null) {
+                _zoomFactor = _project.SpotMagnifyZoom;
                 HotspotPoint curPoint;
                 _project.HotspotsSettings.CurrentSpot.TryGetValue(_project.ImageVault.GetAdjustedImageIndex(curImageIndex), out curPoint);
 
@@ -169,6 +170,7 @@ namespace Spotter {
         /// one.
         /// </summary>
         public void Draw(Hotspot spot, HotspotPoint currentPosition) {
+            _zoomFactor = _project.SpotMagnifyZoom;
 
             Top = _mouseCoord.Y + _cursorOffset.X;
             Left = _mouseCoord.X + _cursorOffset.Y;

@@ -9,7 +9,7 @@ namespace Spotter.Tests
         [Fact]
         public void MainWindowOpensInTrialWithItsFourTabsAndThePromoAndCloses()
         {
-            SpotterForm form = new SpotterForm(string.Empty);
+            SpotterForm form = TestProjects.NewMainWindow();
             form.Show();
 
             // The Trial promo opens once the window has settled.
@@ -32,7 +32,7 @@ namespace Spotter.Tests
             project.ProjectFileMonitor = true;
             project.Save(new CoordinateSystem(1, 1, new System.Drawing.PointF()));
             string projectFile = System.IO.Path.Combine(project.ProjectPath, "watched.xml.wr360");
-            SpotterForm form = new SpotterForm(string.Empty);
+            SpotterForm form = TestProjects.NewMainWindow();
             form.Show();
             TestProjects.PumpUntil(() => false, seconds: 5);
             form.XamarinDelayLoad(projectFile);

@@ -84,6 +84,17 @@ namespace Spotter.Tests
             return message;
         }
 
+        /// <summary>
+        /// The main window as Program.Main builds it. The program reads the app config once a
+        /// process, so the connections and integrations an earlier window read are let go first.
+        /// </summary>
+        public static SpotterForm NewMainWindow()
+        {
+            AppConfig.CONFIG.Connections.Clear();
+            AppConfig.CONFIG.Integrations.Clear();
+            return new SpotterForm(string.Empty);
+        }
+
         public static Project SaveAndReopen(Project project)
         {
             project.Save(new CoordinateSystem(1, 1, new PointF()));
