@@ -158,8 +158,6 @@ namespace Spotter
             _spot.IndicatorImage = _indicatorImage;
             _spot.IsPoly = _isPoly;
             _spot.PolyStyles = _polyStyles;
-            // ConfigWriter reads the outline of every polygon spot, so a new one gets an empty one.
-            if (_isPoly && _spot.PolyPath == null) _spot.PolyPath = new AdjustableRegionPath(_spot.ProjectData);
             _spot.Effects = _effects;
             _spot.Link = _link;
             _spot.ContentFadeIn = _contentFadeIn;
