@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Xml;
 
@@ -14,12 +15,18 @@ namespace Spotter
         private XmlDocument _xmlDoc;
         private Project _project;
         private CoordinateSystem _coordSystem;
+        private ImageDraw _resizer;
 
-        public ConfigWriter(XmlDocument xmlDoc, Project project, CoordinateSystem coordSystem)
+        /// <summary>
+        /// With a resizer, the hotspots are written in the pixels of the frames it drew (the
+        /// published frames); without one, in the source images' pixels.
+        /// </summary>
+        public ConfigWriter(XmlDocument xmlDoc, Project project, CoordinateSystem coordSystem, ImageDraw resizer = null)
         {
             _xmlDoc = xmlDoc;
             _project = project;
             _coordSystem = coordSystem;
+            _resizer = resizer;
         }
 
         public bool WriteUserInterface(UserInterface userInterface)
@@ -191,6 +198,14 @@ namespace Spotter
                         // A polygon with no outline for this frame file gets no hotspot node on
                         // this image, so it is hidden there.
                         if (polyInfo == null) continue;                        
+                        if (_resizer != null)
+                        {
+                            // The corner takes the crop offset, the points (relative to it) only the scale.
+                            PointF corner = hotspot.ConvertPointToOutputCoordinates(polyInfo.Bounds.Location, _resizer, _project);
+                            polyInfo.Bounds = new RectangleF(corner, polyInfo.Bounds.Size);
+                            for (int i = 0; i < polyInfo.Points.Count; i++)
+                                polyInfo.Points[i] = hotspot.ConvertPointToOutputCoordinates(polyInfo.Points[i], _resizer, _project, false);
+                        }
 
                         // The clip is "x,y,width,height" of the polygon bounds, for example
                         // "10,20,150,80", written with default number formatting, unlike the point
@@ -209,7 +224,7 @@ namespace Spotter
                         if (!hotspot.ContainsKey(index)) continue;
 
                         // create default XY hotspot
-                        HotspotPoint point = hotspot[index];
+                        PointF point = _resizer == null ? new PointF(hotspot[index].X, hotspot[index].Y) : hotspot.ConvertToOutputCoordinates(index, _resizer, _project);
                         hotspotElement.SetAttribute("offsetX", point.X.ToString().Replace(',', '.'));
                         hotspotElement.SetAttribute("offsetY", point.Y.ToString().Replace(',', '.'));
                     }

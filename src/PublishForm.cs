@@ -330,14 +330,19 @@ namespace Spotter
 
         /// <summary>
         /// Written as Project.Save writes the project's config, then the frame paths take the
-        /// published extension. Hotspot polygons are kept in image coordinates, which any
-        /// coordinate system gives back unchanged. Gives the files it wrote beside the page.
+        /// published extension. The hotspots are written in the pixels of the published frames,
+        /// measured by drawing the first frame as PublishImages draws them. Gives the files it
+        /// wrote beside the page.
         /// </summary>
         private List<string> WriteConfig(string extension)
         {
             List<string> files = new List<string>();
             XmlDocument configDoc = (XmlDocument)_project.XmlTemplate.Clone();
-            ConfigWriter configWriter = new ConfigWriter(configDoc, _project, new CoordinateSystem(1, 1, new PointF()));
+            ImageDraw resizer = new ImageDraw();
+            SizeF fitSize = _project.PublishFittedImages ? new SizeF(_project.ViewerSize.Width, _project.ViewerSize.Height) : SizeF.Empty;
+            using (Bitmap frame = ImageSaver.LoadBitmap(_project.ImageVault.CombinedFileInfos[0].FullName))
+                resizer.ResizeCropAndDraw(frame, _project.ImageScale, fitSize, _project.CropMargins, _project.CropFillColor, true).Dispose();
+            ConfigWriter configWriter = new ConfigWriter(configDoc, _project, new CoordinateSystem(resizer.FittedImageScale, _project.ImageScale, resizer.ImageCropOffset), resizer);
             configWriter.WriteUserInterface(_project.UserInterface);
             configWriter.WriteControl(_project.ControlSettings);
             configWriter.WriteRotation(_project.RotationSettings);

@@ -57,6 +57,30 @@ namespace Spotter.Tests
         }
 
         [Fact]
+        public void PublishedHotspotsAreInThePixelsOfThePublishedFrames()
+        {
+            Project project = PublishableProject(InternalImageFormat.JPG);
+            // The 64x48 frames are cropped to 32x24 and fitted into 16x12: half size, less 8,6.
+            project.CropMargins = new CropMargins(12, 12, 16, 16);
+            project.ViewerSize = new ClippingSize(16, 12);
+            Hotspot spot = new Hotspot(0);
+            spot.Add(0, new HotspotPoint(40, 32));
+            Hotspot polygon = new Hotspot(1) { IsPoly = true };
+            polygon.PolyPath = new AdjustableRegionPath(polygon.ProjectData);
+            foreach (PointF point in new[] { new PointF(24, 20), new PointF(40, 20), new PointF(24, 32) })
+                polygon.PolyPath.AddPoint("frame00.jpg", point, out bool completed);
+            polygon.PolyPath.FinishPath();
+            project.HotspotsSettings.AllSpots.Add(spot.Name, spot);
+            project.HotspotsSettings.AllSpots.Add(polygon.Name, polygon);
+            Republish(project, false);
+
+            XmlDocument config = new XmlDocument();
+            config.Load(Path.Combine(project.PublishPath, "demo.xml"));
+            Assert.Equal("<hotspot source=\"spot1\" offsetX=\"12\" offsetY=\"10\" /><hotspot source=\"spot2\" clip=\"4,4,8,6\">" +
+                "<point x=\"0\" y=\"0\" /><point x=\"8\" y=\"0\" /><point x=\"0\" y=\"6\" /></hotspot>", config["config"]["images"].FirstChild.InnerXml);
+        }
+
+        [Fact]
         public void FastRepublishLeavesFramesAsTheyWere()
         {
             Project project = PublishableProject(InternalImageFormat.JPG);
