@@ -637,8 +637,8 @@ namespace Spotter
                 _uiCurrRowCombo.SelectedIndex = newRowIndex;
                 _blockRowComboChangeEvent = false;
             }
+            // The row switch's thread tells the main window once the vault shows the row left.
             SwitchCurrentRow(newRowIndex);
-            SetValuesChanged(NotifyMessages.PaneMessages.UserControlChangesDone);
         }
 
         private void OnRowImageMoveUpBtnClick(object sender, EventArgs e)

@@ -80,6 +80,38 @@ namespace Spotter.Tests
         }
 
         [Fact]
+        public void DeletingTheLastRowInTheMainWindowLeavesTheFirstShownAndSaved()
+        {
+            Project saved = TestProjects.NewProject(16, 2, "Rows");
+            saved.Save(new CoordinateSystem(1, 1, new PointF()));
+            string projectFile = Path.Combine(saved.ProjectPath, "rows.xml.wr360");
+            SpotterForm form = TestProjects.NewMainWindow();
+            form.Show();
+            TestProjects.PumpUntil(() => false, seconds: 5);
+            form.XamarinDelayLoad(projectFile);
+            // The first frame's fast draw is redrawn a second later, before a row is switched.
+            TestProjects.PumpUntil(() => false, seconds: 2);
+            Project project = (Project)typeof(SpotterForm).GetField("_project", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            ((TabControl)form.Controls.Find("_uiPanesTabControl", true)[0]).SelectedTab = (TabPage)form.Controls.Find("_uiImagesTab", true)[0];
+            ImagePane pane = (ImagePane)form.Controls.Find("_uiImagePane", true)[0];
+            Control<ComboBox>(pane, "_uiCurrRowCombo").SelectedIndex = 1;
+            TestProjects.PumpUntil(() => project.ImageVault.CurrentRowIndex == 1);
+
+            Label info = (Label)form.Controls.Find("_uiImageInfoLbl", true)[0];
+            TestProjects.PumpUntil(() => false, true, 3, () => Raise(pane, "OnSelectedRowDeleteBtnClick"));
+            TestProjects.PumpUntil(() => info.Text.StartsWith("1 row"));
+            typeof(SpotterForm).GetMethod("SaveAll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            int rowsListed = Control<ComboBox>(pane, "_uiCurrRowCombo").Items.Count;
+            form.Dispose();
+            Project reopened = Project.FromProjectFile(projectFile);
+            reopened.Load(false);
+
+            Assert.StartsWith("1 row by 8 images; row: 1;", info.Text);
+            Assert.Equal(1, rowsListed);
+            Assert.Equal(new[] { 1, 8 }, new[] { reopened.ImageVault.ImageRowCount, reopened.ImageVault.ImageCount });
+        }
+
+        [Fact]
         public void MonitoredFolderAppendsEachNewFrameAndDeleteKeepsTheFile()
         {
             Project project = TestProjects.NewProject(3);
