@@ -958,6 +958,7 @@ namespace Spotter
 		private void OnPicBoxMouseEnter(object sender, System.EventArgs e)
 		{
 			_isPixBoxFocused = true;
+			_picBoxSelectTimer.Start();
 		}
 
 		/// <summary>
@@ -966,6 +967,7 @@ namespace Spotter
 		private void OnPicBoxMouseLeave(object sender, System.EventArgs e)
 		{
 			_isPixBoxFocused = false;
+			_picBoxSelectTimer.Stop();
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,6 +24,30 @@ namespace Spotter.Tests
             form.Close();
             Application.DoEvents();
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void PointerRestingOnThePreviewGivesItTheWheelThatTurnsTheSpin()
+        {
+            Project project = TestProjects.NewProject(3, name: "Wheel");
+            project.Save(new CoordinateSystem(1, 1, new System.Drawing.PointF()));
+            SpotterForm form = TestProjects.NewMainWindow();
+            form.Show();
+            TestProjects.PumpUntil(() => false, seconds: 5);
+            form.XamarinDelayLoad(System.IO.Path.Combine(project.ProjectPath, "wheel.xml.wr360"));
+            TestProjects.PumpUntil(() => false, seconds: 2);
+            PictureBox picBox = (PictureBox)form.Controls.Find("_uiPicBox", true)[0];
+            Control name = form.Controls.Find("_uiImageNameLbl", true)[0];
+
+            typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picBox, new object[] { System.EventArgs.Empty });
+            TestProjects.PumpUntil(() => picBox.Focused, seconds: 2);
+            bool focused = picBox.Focused;
+            typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picBox, new object[] { new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120) });
+            string shown = name.Text;
+            form.Dispose();
+
+            Assert.True(focused);
+            Assert.Equal("frame02.jpg", shown);
         }
 
         [Fact]
