@@ -131,8 +131,10 @@ namespace AppKit
                     return false;
                 }
 
+                // After a dialog has closed, Mono sends the key with no window; it then belongs to
+                // the active form.
                 Control target = Control.FromChildHandle(m.HWnd);
-                if (target == null || target.TopLevelControl != MainForm())
+                if ((target == null ? Form.ActiveForm : target.TopLevelControl) != MainForm())
                 {
                     return false;
                 }
