@@ -79,14 +79,7 @@ namespace Spotter.Tests
         [Fact]
         public void PointsPlacedOnTwoFramesForTheNewSpotAreSavedAndReadBack()
         {
-            Project saved = TestProjects.NewProject(6, name: "Placed");
-            saved.Save(new CoordinateSystem(1, 1, new PointF()));
-            string projectFile = Path.Combine(saved.ProjectPath, "placed.xml.wr360");
-            SpotterForm form = TestProjects.NewMainWindow();
-            form.Show();
-            TestProjects.PumpUntil(() => false, seconds: 5);
-            form.XamarinDelayLoad(projectFile);
-            TestProjects.PumpUntil(() => false, seconds: 1);
+            SpotterForm form = TestProjects.OpenInMainWindow(TestProjects.NewProject(6, name: "Placed"), out string projectFile);
 
             Find<TabControl>(form, "_uiPanesTabControl").SelectedTab = Find<TabPage>(form, "_uiHotspotTab");
             Find<Button>(form, "_uiNewSpotBtn").PerformClick();

@@ -82,15 +82,7 @@ namespace Spotter.Tests
         [Fact]
         public void DeletingTheLastRowInTheMainWindowLeavesTheFirstShownAndSaved()
         {
-            Project saved = TestProjects.NewProject(16, 2, "Rows");
-            saved.Save(new CoordinateSystem(1, 1, new PointF()));
-            string projectFile = Path.Combine(saved.ProjectPath, "rows.xml.wr360");
-            SpotterForm form = TestProjects.NewMainWindow();
-            form.Show();
-            TestProjects.PumpUntil(() => false, seconds: 5);
-            form.XamarinDelayLoad(projectFile);
-            // The first frame's fast draw is redrawn a second later, before a row is switched.
-            TestProjects.PumpUntil(() => false, seconds: 2);
+            SpotterForm form = TestProjects.OpenInMainWindow(TestProjects.NewProject(16, 2, "Rows"), out string projectFile);
             Project project = (Project)typeof(SpotterForm).GetField("_project", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             ((TabControl)form.Controls.Find("_uiPanesTabControl", true)[0]).SelectedTab = (TabPage)form.Controls.Find("_uiImagesTab", true)[0];
             ImagePane pane = (ImagePane)form.Controls.Find("_uiImagePane", true)[0];

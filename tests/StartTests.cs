@@ -29,13 +29,7 @@ namespace Spotter.Tests
         [Fact]
         public void PointerRestingOnThePreviewGivesItTheWheelThatTurnsTheSpin()
         {
-            Project project = TestProjects.NewProject(3, name: "Wheel");
-            project.Save(new CoordinateSystem(1, 1, new System.Drawing.PointF()));
-            SpotterForm form = TestProjects.NewMainWindow();
-            form.Show();
-            TestProjects.PumpUntil(() => false, seconds: 5);
-            form.XamarinDelayLoad(System.IO.Path.Combine(project.ProjectPath, "wheel.xml.wr360"));
-            TestProjects.PumpUntil(() => false, seconds: 2);
+            SpotterForm form = TestProjects.OpenInMainWindow(TestProjects.NewProject(3, name: "Wheel"), out _);
             PictureBox picBox = (PictureBox)form.Controls.Find("_uiPicBox", true)[0];
             Control name = form.Controls.Find("_uiImageNameLbl", true)[0];
 
@@ -55,13 +49,7 @@ namespace Spotter.Tests
         {
             Project project = TestProjects.NewProject(3, name: "Watched");
             project.ProjectFileMonitor = true;
-            project.Save(new CoordinateSystem(1, 1, new System.Drawing.PointF()));
-            string projectFile = System.IO.Path.Combine(project.ProjectPath, "watched.xml.wr360");
-            SpotterForm form = TestProjects.NewMainWindow();
-            form.Show();
-            TestProjects.PumpUntil(() => false, seconds: 5);
-            form.XamarinDelayLoad(projectFile);
-            TestProjects.PumpUntil(() => false, seconds: 1);
+            SpotterForm form = TestProjects.OpenInMainWindow(project, out string projectFile);
 
             // Another program writes the project anew, with another skin.
             string text = System.IO.File.ReadAllText(projectFile).Replace("<skinType>0</skinType>", "<skinType>2</skinType>");

@@ -95,6 +95,23 @@ namespace Spotter.Tests
             return new SpotterForm(string.Empty);
         }
 
+        /// <summary>
+        /// Saves the project and opens its file in a new main window, as the Open command does, once
+        /// the Trial promo has come and gone; gives the project file.
+        /// </summary>
+        public static SpotterForm OpenInMainWindow(Project project, out string projectFile)
+        {
+            project.Save(new CoordinateSystem(1, 1, new PointF()));
+            projectFile = Path.Combine(project.ProjectPath, project.ProjectName.ToLower() + ".xml.wr360");
+            SpotterForm form = NewMainWindow();
+            form.Show();
+            PumpUntil(() => false, seconds: 5);
+            form.XamarinDelayLoad(projectFile);
+            // The first frame's fast draw is redrawn a second later.
+            PumpUntil(() => false, seconds: 2);
+            return form;
+        }
+
         public static Project SaveAndReopen(Project project)
         {
             project.Save(new CoordinateSystem(1, 1, new PointF()));
