@@ -563,6 +563,7 @@ namespace Spotter
                 _combFileInfoList.RemoveRange(startIdx, _imageNumPerRow);
 
                 _imageRowCount -= 1;
+                _currentImageRowIdx = Math.Min(_currentImageRowIdx, Math.Max(_imageRowCount - 1, 0));
             }
 
             if (_imageRowCount == 0)

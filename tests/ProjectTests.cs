@@ -39,6 +39,18 @@ namespace Spotter.Tests
         }
 
         [Fact]
+        public void DeletingTheRowShownLeavesTheVaultOnARowThatIsLeft()
+        {
+            Project project = TestProjects.NewProject(9, 3, "Rows");
+            project.ImageVault.SwitchCurrentRowIndex(2);
+
+            project.ImageVault.DeleteRow(2);
+
+            Assert.Equal(1, project.ImageVault.CurrentRowIndex);
+            Assert.Equal("frame03.jpg", project.ImageVault.GetFileInfoFromImageIndex(0, true).Name);
+        }
+
+        [Fact]
         public void JsonReferencePlacesHotspotsOnTheirFrames()
         {
             string json = Path.Combine(TestProjects.NewFolder(), "ref.json");
