@@ -276,9 +276,6 @@ namespace Spotter
             SetUpdateCommands();
         }
 
-        /// <summary>
-        /// Raises no OnUpdateCommands on its own.
-        /// </summary>
         private void EnableResetCommand(bool enable)
         {
             _commands.ForEach(command =>
@@ -288,6 +285,7 @@ namespace Spotter
                     command.Enabled = enable;
                 }
             });
+            SetUpdateCommands();
         }
 
         private void SetUpdateCommands()
