@@ -311,10 +311,12 @@ namespace Spotter
           pathFigure.UpdateBounds();
 
         if (pathFigure.IsComplete)
-          pathFigure.DrawCompletedFigure(g, imageHandle, new Pen(pathFigure.Selected ? _hotspotProjectData.PathSelColor : _hotspotProjectData.PathColor, pathFigure.Selected ? _hotspotProjectData.PathSelWidth : _hotspotProjectData.PathWidth));
+          using (Pen pen = new Pen(pathFigure.Selected ? _hotspotProjectData.PathSelColor : _hotspotProjectData.PathColor, pathFigure.Selected ? _hotspotProjectData.PathSelWidth : _hotspotProjectData.PathWidth))
+            pathFigure.DrawCompletedFigure(g, imageHandle, pen);
         else
         {
-          pathFigure.DrawInProgressFigure(g, imageHandle, new Pen(_hotspotProjectData.PathSelColor, _hotspotProjectData.PathSelWidth));
+          using (Pen pen = new Pen(_hotspotProjectData.PathSelColor, _hotspotProjectData.PathSelWidth))
+            pathFigure.DrawInProgressFigure(g, imageHandle, pen);
         }
       }
     }
@@ -400,7 +402,10 @@ namespace Spotter
 
       // With no figures in the image, the bitmap is left untouched.
       if (fillPath.PointCount <= 0)
+      {
+        fillPath.Dispose();
         return;
+      }
 
       fillPath.Flatten();
 
@@ -419,12 +424,14 @@ namespace Spotter
         // XOR with the whole image paints everything outside the figures. Overlapping figures
         // cancel inside their overlap.
         Region region = new Region(new Rectangle(0, 0, image.Width, image.Height));
-        region.Xor(new Region(fillPath));
+        using (Region fillRegion = new Region(fillPath))
+          region.Xor(fillRegion);
         g.FillRegion(brush, region);
         region.Dispose();
       }
       else
         g.FillPath(brush, fillPath);
+      brush.Dispose();
 
       // Border skipped for transparent fills; it would be invisible, and under SourceCopy it would
       // overwrite the edge.

@@ -141,8 +141,9 @@ namespace Spotter
 		{
 			bool isHsSelected = !string.IsNullOrEmpty(_uiPlayHotspotCombo.SelectedItem.ToString());
 			_uiPlayActivateSpotCheck.Enabled = isHsSelected;
-			_uiPlayTriggerAfterLabel.Enabled = isHsSelected;
-			_uiPlayTriggerAfterEdit.Enabled = isHsSelected;
+			// The trigger delay applies only when a hotspot is chosen and activating it is checked.
+			_uiPlayTriggerAfterLabel.Enabled = isHsSelected && _uiPlayActivateSpotCheck.Checked;
+			_uiPlayTriggerAfterEdit.Enabled = isHsSelected && _uiPlayActivateSpotCheck.Checked;
 			_uiPlayZoomHotspotCheck.Enabled = isHsSelected;
 			// The zoom-in speed applies only when a hotspot is chosen and zooming to it is
 			// checked.

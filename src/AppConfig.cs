@@ -453,10 +453,11 @@ namespace Spotter
 
         /// <summary>
         /// Builds the whole document from scratch and overwrites the config file. The field-level
-        /// XmlDocument already holds any earlier write, so this is meant to run once per instance.
+        /// XmlDocument is emptied first, since it still holds any earlier write.
         /// </summary>
         public void WriteAppConfig()
         {
+            _xmlWriter.RemoveAll();
             System.Xml.XmlDeclaration xmldecl;
             xmldecl = _xmlWriter.CreateXmlDeclaration("1.0", "utf-8", null);
             // DocumentElement is null at this point, so the declaration ends up as the document's

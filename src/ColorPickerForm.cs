@@ -39,6 +39,7 @@ namespace Spotter
 		{
 			// Preset the panel before ShowDialog, which blocks until the dialog closes.
 			_uiColorPanel.Color = Color;
+			_isNoFill = false;
 			
 			DialogResult result = ShowDialog (window);
 			

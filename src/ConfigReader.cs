@@ -155,16 +155,17 @@ namespace Spotter
             outImageVault.ImageRowCount = imageRowCount.First();
             _project.ImageRowCount = outImageVault.ImageRowCount;
 
+            // Images whose file is missing are skipped, so they take no index and no row place.
             var xmlImages = from xmlImage in _xmlDoc.Descendants("image")
                             where xmlImage.Attribute("src") != null
+                                && File.Exists(_project.ProjectPath + Path.DirectorySeparatorChar + xmlImage.Attribute("src").Value)
                             select new {
                                 imageFilePath = xmlImage.Attribute("src").Value,
                                 imageLabel = xmlImage.Attribute("label"),
                                 imageDelay = xmlImage.Attribute("delay")
                             };
 
-            // Multi-row counts are sized from the image elements that have a src, before any file
-            // is checked, so this count can exceed ImageCount when files are missing.
+            // Multi-row counts are sized from the image elements that have a src and a file.
             outImageVault.InitMultiRowCounts(xmlImages.Count());
 
             // Add images
@@ -413,6 +414,7 @@ namespace Spotter
             {
                 var xmlImages = from xmlImage in _xmlDoc.Descendants("image")
                                 where xmlImage.Attribute("src") != null
+                                    && File.Exists(_project.ProjectPath + Path.DirectorySeparatorChar + xmlImage.Attribute("src").Value)
                                 select new
                                 {
                                     imagefileName = xmlImage.Attribute("src").Value,
@@ -428,8 +430,8 @@ namespace Spotter
                                                  }
                                 };
 
-                // The index counts every image element with a src in document order, including
-                // images that ReadImages skipped because the file was missing.
+                // The index counts the image elements in document order as ReadImages adds them,
+                // leaving out those whose file is missing.
                 int imageIndex = 0;
                 foreach (var imageAndSpot in xmlImages)
                 {

@@ -3,7 +3,9 @@ using AlexPilotti.FTPS.Common;
 using System;
 using System.Net;
 using System.Net.Security;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 
@@ -255,7 +257,7 @@ namespace Spotter
             string fileNameStr = fileName.Substring(pos, fileName.Length - pos);
             string dots = "...";
             int maxNameLen = 40 - (fileNameStr.Length + dots.Length);
-            if (fileName.Length <= maxNameLen)
+            if (maxNameLen < 0 || fileName.Length <= maxNameLen)
                 return fileName;
 
             return fileName.Substring(0, maxNameLen) + dots + fileNameStr;
@@ -264,6 +266,29 @@ namespace Spotter
         private static string NormalizeRemotePath(string remotePath)
         {
             return remotePath.Replace("\\", "/");
+        }
+
+        /// <summary>
+        /// The password is kept in the settings file encrypted for the current user.
+        /// </summary>
+        private static string ProtectPassword(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// A password saved before it was kept encrypted is read as it stands.
+        /// </summary>
+        private static string UnprotectPassword(string storedPassword)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(storedPassword), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception ex) when (ex is FormatException || ex is CryptographicException)
+            {
+                return storedPassword;
+            }
         }
         #region IXmlPersist Members
 
@@ -277,7 +302,7 @@ namespace Spotter
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "host", Host);
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "port", Port);
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "username", UserName);
-            XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "password", Password);
+            XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "password", ProtectPassword(Password));
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "initFolder", InitFolder);
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "uploadAssetsOnly", UploadAssetsOnly);
         }
@@ -290,7 +315,7 @@ namespace Spotter
             Host = XmlHelpers.XmlElementToString(xmlParent, "host", "", out node);
             Port = XmlHelpers.XmlElementToString(xmlParent, "port", "", out node);
             UserName = XmlHelpers.XmlElementToString(xmlParent, "username", "", out node);
-            Password = XmlHelpers.XmlElementToString(xmlParent, "password", "", out node);
+            Password = UnprotectPassword(XmlHelpers.XmlElementToString(xmlParent, "password", "", out node));
             InitFolder = XmlHelpers.XmlElementToString(xmlParent, "initFolder", "", out node);
             UploadAssetsOnly = XmlHelpers.XmlElementToBool(xmlParent, "uploadAssetsOnly", false, out node);
         }

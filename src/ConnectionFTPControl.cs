@@ -148,7 +148,8 @@ namespace Spotter
             // Tests a copy built from the current fields, so the edited connection is not modified
             // by testing.
             var connn = new ConnectionFTP();
-            SaveConnectionInternal(connn);
+            if (!SaveConnectionInternal(connn))
+                return;
 
             _uiTestAnimation.Visible = true;
 
@@ -165,12 +166,18 @@ namespace Spotter
 
             var res = ftpconn.Test();
 
-            // Update UI
-            BeginInvoke(new MethodInvoker(() =>
+            // Update UI, unless the dialog was closed while the test ran
+            try
             {
-                _uiTestAnimation.Visible = false;
-                CustomMessageForm.ShowAndResult(Parent, res, CustomMessageForm.MessageType.MESSAGETYPE_INFO, false);
-            }));
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    _uiTestAnimation.Visible = false;
+                    CustomMessageForm.ShowAndResult(Parent, res, CustomMessageForm.MessageType.MESSAGETYPE_INFO, false);
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         #endregion
 

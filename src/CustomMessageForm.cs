@@ -41,6 +41,7 @@ namespace Spotter
             // A form shown with ShowDialog is hidden, not disposed, on close, so the checkbox can
             // still be read after it returns.
             startupCheck = mes._uiDontShowCheck.Checked;
+            mes.Dispose();
             return result;
         }
 
@@ -53,6 +54,7 @@ namespace Spotter
 
             bool result = mes.ShowDialog(parent) != DialogResult.Cancel;
             applyTpAll = mes._uiDontShowCheck.Checked;
+            mes.Dispose();
 
             return result;
         }
@@ -66,6 +68,7 @@ namespace Spotter
 
             bool result = mes.ShowDialog(parent) != DialogResult.Cancel;
             dontShowAgain = mes._uiDontShowCheck.Checked;
+            mes.Dispose();
 
             return result;
         }
@@ -73,7 +76,9 @@ namespace Spotter
         public static bool ShowAndResult(IWin32Window parent, string message, MessageType type, bool choice = false)
         {
             CustomMessageForm mes = new CustomMessageForm(message, type, choice);
-            return mes.ShowDialog(parent) != DialogResult.Cancel;
+            bool result = mes.ShowDialog(parent) != DialogResult.Cancel;
+            mes.Dispose();
+            return result;
         }
 
         private string _message = string.Empty;

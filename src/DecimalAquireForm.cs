@@ -24,7 +24,8 @@ namespace Spotter
         {
             Text = _title;
             _uiTextLabel.Text = _label;
-            _uiNumberCtrl.Value = _number;
+            // A number outside the control's range is shown at the nearest end of it.
+            _uiNumberCtrl.Value = Math.Min(Math.Max(_number, _uiNumberCtrl.Minimum), _uiNumberCtrl.Maximum);
             _uiNumberCtrl.Focus();
             // Select after Value is set, so the selection spans the new text and the first
             // keystroke replaces the pre-filled number.

@@ -61,10 +61,10 @@ namespace Spotter
       double F = _fit[5, 0];
 
       // Centre is where both partial derivatives of the conic are zero. Example: x^2 + y^2 - 1
-      // (A=1, C=1, F=-1, rest 0) gives 0/-4 = 0 for X, but Y divides by B = 0 and yields NaN, so a
-      // circle or axis-aligned ellipse leaves _center null.
+      // (A=1, C=1, F=-1, rest 0) gives 0/-4 = 0 for both X and Y, so a circle or axis-aligned
+      // ellipse has its centre too.
       double dEllipseX = (2.0 * C * D - E * B) / (B * B - 4.0 * A * C);
-      double dEllipseY = ((-2.0 * A * dEllipseX - D) / B);
+      double dEllipseY = (2.0 * A * E - B * D) / (B * B - 4.0 * A * C);
       if (!double.IsNaN(dEllipseX) && !double.IsNaN(dEllipseY))
         _center = new Point(dEllipseX, dEllipseY);
     }

@@ -82,6 +82,7 @@ namespace Spotter
                 bitmap.Height, GraphicsUnit.Pixel, imageAttributes);
 
             graphics.Dispose();
+            imageAttributes.Dispose();
         }
 
 

@@ -209,9 +209,9 @@ namespace Spotter
         {
             // load data
             XElement elem;
-            MidPoint = XmlHelpers.XmlElementToFloat(xmlParent, "midPoint", 0, out elem);
-            WhitePoint = XmlHelpers.XmlElementToFloat(xmlParent, "whitePoint", 0, out elem);
-            BlackPoint = XmlHelpers.XmlElementToFloat(xmlParent, "blackPoint", 0, out elem);
+            MidPoint = XmlHelpers.XmlElementToFloat(xmlParent, "midPoint", DEFMIDPOINT, out elem);
+            WhitePoint = XmlHelpers.XmlElementToFloat(xmlParent, "whitePoint", DEFWHITEPOINT, out elem);
+            BlackPoint = XmlHelpers.XmlElementToFloat(xmlParent, "blackPoint", DEFBLACKPOINT, out elem);
             Preview = XmlHelpers.XmlElementToBool(xmlParent, "preview", true, out elem);
         }
 

@@ -487,7 +487,7 @@ namespace Spotter
             // Nothing to draw returns before any graphics settings or brush are touched. This
             // holds even when InversePath is set, so an inverse path with no figures fills
             // nothing.
-            if (path.PointCount <= 0) return;
+            if (path.PointCount <= 0) { path.Dispose(); return; }
             // Flattening turns curves into line segments, so the Region and the outline below work
             // on the same polygon.
             path.Flatten();
@@ -500,7 +500,7 @@ namespace Spotter
             {
                 // if the path is to be inversed, then create a large region and XOR it with the path to fill inverse
                 Region region = new Region(new Rectangle(0,0,image.Width,image.Height));
-                region.Xor(new Region(path));
+                using (Region pathRegion = new Region(path)) region.Xor(pathRegion);
                 g.FillRegion(brush, region);
                 region.Dispose();
             }
@@ -508,6 +508,7 @@ namespace Spotter
             {
                 g.FillPath(brush, path);
             }
+            brush.Dispose();
             // The soft border is skipped when erasing, since drawing transparent strokes with
             // SourceCopy would also erase the border band.
             if (FillColor.A != 0) DrawAntialisedBorder(g, path);

@@ -98,7 +98,7 @@ namespace Spotter
             /// <summary>
             /// Additive amount after the matrix is applied
             /// </summary>
-            public float Offset = 1;
+            public float Offset = 0;
 
             /// <summary>
             /// Default constructor with given size for the given convolution matrix
@@ -144,9 +144,9 @@ namespace Spotter
             var srcBitmapData = srcBitmap.LockBits(new Rectangle(0, 0, srcBitmap.Width, srcBitmap.Height), ImageLockMode.ReadWrite, srcBitmap.PixelFormat);
             var dstBitmapData = dstBitmap.LockBits(new Rectangle(0, 0, dstBitmap.Width, dstBitmap.Height), ImageLockMode.ReadWrite, dstBitmap.PixelFormat);
 
-            // Here x walks rows and y walks columns. The 3x3 window starts at (x, y), so its
-            // result is written at the window's top-left pixel, not its centre. The last two rows
-            // and columns are not written.
+            // Here x walks rows and y walks columns. The 3x3 window starts at (x, y), and its
+            // result is written at the window's centre pixel. The outer rows and columns are not
+            // written.
             for (int x = 0; x < srcBitmap.Height - 2; x++)
             {
                 for (int y = 0; y < srcBitmap.Width - 2; y++)
@@ -172,7 +172,7 @@ namespace Spotter
                     p[2, 2] = FromPixelPointer(preScanPointer22);
 
                     // Weighted sum of the nine samples, divided by Factor, plus Offset. Offset
-                    // stays at its default of 1 in this effect.
+                    // stays at its default of 0 in this effect.
                     pixelRed = (int)(((p[0, 0].R * m.Matrix[0, 0]) + (p[1, 0].R * m.Matrix[1, 0]) + (p[2, 0].R * m.Matrix[2, 0]) +
                               (p[0, 1].R * m.Matrix[0, 1]) + (p[1, 1].R * m.Matrix[1, 1]) + (p[2, 1].R * m.Matrix[2, 1]) +
                               (p[0, 2].R * m.Matrix[0, 2]) + (p[1, 2].R * m.Matrix[1, 2]) + (p[2, 2].R * m.Matrix[2, 2])) / m.Factor + m.Offset);
@@ -202,7 +202,7 @@ namespace Spotter
                     else if (pixelBlue > 255)
                         pixelBlue = 255;
 
-                    var dataPointer = (byte*)dstBitmapData.Scan0.ToPointer() + (x * dstBitmapData.Stride) + (4 * y);
+                    var dataPointer = (byte*)dstBitmapData.Scan0.ToPointer() + ((x + 1) * dstBitmapData.Stride) + (4 * (y + 1));
                     // Only B, G and R are written; the destination alpha is kept.
                     dataPointer[0] = (byte)pixelBlue;
                     dataPointer[1] = (byte)pixelGreen;

@@ -80,7 +80,7 @@ namespace Spotter
         private void InitTextWatermark(TextWatermark watermark)
         {
             _uiMarkEdit.Text = watermark.Text;
-            _uiMarkSizeTrack.Value = (int)watermark.Font.Size;
+            _uiMarkSizeTrack.Value = Math.Min((int)watermark.Font.Size, _uiMarkSizeTrack.Maximum);
             // The fill tracks hold the alpha value (0 to 255), while the labels show it as a
             // percentage. An alpha of 128 gives (128 / 255) * 100 = 50.2, shown as 50.
             _uiMarkFillTrack.Value = watermark.Color.A;

@@ -198,7 +198,9 @@ namespace Spotter
 
     private void OnTextMarkSizeTrackScroll(object sender, System.EventArgs e)
     {
-      _currTextWatermark.Font = new Font(_currTextWatermark.Font.FontFamily, _uiMarkSizeTrack.Value, _currTextWatermark.Font.Style);
+      Font oldFont = _currTextWatermark.Font;
+      _currTextWatermark.Font = new Font(oldFont.FontFamily, _uiMarkSizeTrack.Value, oldFont.Style);
+      oldFont.Dispose();
       SetValuesChanged(NotifyMessages.PaneMessages.RedrawLayers);
       UpdateLabelText(_uiMarkSizeLbl, _uiMarkSizeTrack.Value, false);
     }
@@ -214,9 +216,9 @@ namespace Spotter
         if (_uiFontDlg.ShowDialog(this) == DialogResult.OK)
         {
           _currTextWatermark.Font = (Font)_uiFontDlg.Font.Clone();
-          // The size trackbar takes the font size truncated to an int. For example, 10.5 pt shows
-          // as 10.
-          _uiMarkSizeTrack.Value = (int)_currTextWatermark.Font.Size;
+          // The size trackbar takes the font size truncated to an int, up to its maximum. For
+          // example, 10.5 pt shows as 10.
+          _uiMarkSizeTrack.Value = Math.Min((int)_currTextWatermark.Font.Size, _uiMarkSizeTrack.Maximum);
           // The button previews only the family and style, at a fixed 8.25 pt, so large sizes do
           // not distort the panel.
           _uiMarkFontBtn.Font = new Font(_currTextWatermark.Font.FontFamily, 8.25f, _currTextWatermark.Font.Style);
@@ -869,20 +871,19 @@ namespace Spotter
 
     private void OnPathEffectDeleted(IImagePathEffect obj)
     {
-      // This handler expects the deleted path to be the first selected list item. If it is not, or
-      // nothing is selected, the list is left unchanged.
-      if (_uiPathList.SelectedItems.Count <= 0)
+      // The deleted path's list item is found by matching each item's Tag against the path
+      // object, whichever item is selected.
+      foreach (ListViewItem selected in _uiPathList.Items)
       {
-        return;
-      }
-      ListViewItem selected = _uiPathList.SelectedItems[0] as ListViewItem;
-      ImageEffectPath pathEffect = selected.Tag as ImageEffectPath;
-      if (pathEffect != null && obj == pathEffect)
-      {
-        _uiPathList.Items.Remove(selected);
-        _project.SelectedPathEffect = null;
-        _pathEffect = null;// after click finish reset the value so that new path can be started
-        SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
+        ImageEffectPath pathEffect = selected.Tag as ImageEffectPath;
+        if (pathEffect != null && obj == pathEffect)
+        {
+          _uiPathList.Items.Remove(selected);
+          _project.SelectedPathEffect = null;
+          _pathEffect = null;// after click finish reset the value so that new path can be started
+          SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);
+          break;
+        }
       }
       CheckEnablePathToolbar();
     }

@@ -31,8 +31,8 @@ namespace Spotter
             // throws nothing.
             if (bitmap.PixelFormat == PixelFormat.Format24bppRgb)
             {
-                Image<Bgr24> destination = ToImageSharpImage<Bgr24>(bitmap);
                 // FileMode.Create overwrites an existing file.
+                using (Image<Bgr24> destination = ToImageSharpImage<Bgr24>(bitmap))
                 using (FileStream output = new FileStream(path, FileMode.Create))
                 {
                     destination.SaveAsWebp(output, _encoder);
@@ -41,7 +41,7 @@ namespace Spotter
             else if (bitmap.PixelFormat == PixelFormat.Format32bppArgb)
             {
                 // Bgra32 keeps the alpha channel for WebP.
-                Image<Bgra32> destination = ToImageSharpImage<Bgra32>(bitmap);
+                using (Image<Bgra32> destination = ToImageSharpImage<Bgra32>(bitmap))
                 using (FileStream output = new FileStream(path, FileMode.Create))
                 {
                     destination.SaveAsWebp(output, _encoder);
@@ -76,7 +76,7 @@ namespace Spotter
         {
             if (bitmap.PixelFormat == PixelFormat.Format24bppRgb)
             {
-                Image<Bgr24> destination = ToImageSharpImage<Bgr24>(bitmap);
+                using (Image<Bgr24> destination = ToImageSharpImage<Bgr24>(bitmap))
                 using (FileStream output = new FileStream(path, FileMode.Create))
                 {
                     destination.SaveAsJpeg(output, _encoder);
@@ -85,7 +85,7 @@ namespace Spotter
             else if (bitmap.PixelFormat == PixelFormat.Format32bppArgb)
             {
                 // JPEG has no alpha, so the encoder discards it.
-                Image<Bgra32> destination = ToImageSharpImage<Bgra32>(bitmap);
+                using (Image<Bgra32> destination = ToImageSharpImage<Bgra32>(bitmap))
                 using (FileStream output = new FileStream(path, FileMode.Create))
                 {
                     destination.SaveAsJpeg(output, _encoder);

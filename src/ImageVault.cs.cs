@@ -372,6 +372,8 @@ namespace Spotter
                     RemoveLabelByIndex(index);
                 }
             }
+            // The labels of the frames left move down with them, by the deleted frames before them.
+            _labelMap = _labelMap.ToDictionary(label => label.Key - tempIdxList.Count(index => index < label.Key), label => label.Value);
 
             lock (LOCKROWUPDATE)
             {
@@ -557,6 +559,8 @@ namespace Spotter
             {
                 RemoveLabelByIndex(m);
             }
+            // The labels of the rows after it move down a row with their frames.
+            _labelMap = _labelMap.ToDictionary(label => label.Key > startIdx ? label.Key - _imageNumPerRow : label.Key, label => label.Value);
 
             lock (LOCKROWUPDATE)
             {
@@ -702,6 +706,7 @@ namespace Spotter
             _rowDrawingMap.Clear();
 
             _combFileInfoList.Clear();
+            _currentImageRowIdx = 0;
         }
 
         public void ApplyImageEffectsToAll(ImageEffects effects, Action<int> imageEffectProcessedCallback)

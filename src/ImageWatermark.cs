@@ -25,12 +25,12 @@ namespace Spotter
             {
                 _imagePath = value;
                 if (_image != null) _image.Dispose();
+                _image = null;
                 // Reading all bytes first closes the file before decoding. A failed read or decode
-                // throws here, after the old image has been disposed.
-                using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(_imagePath)))
-                {
-                    _image = Image.FromStream(ms, true);
-                }
+                // throws here and leaves no image to draw. The memory stream is left open, since a
+                // GDI+ image needs its stream for its whole lifetime.
+                MemoryStream ms = new MemoryStream(File.ReadAllBytes(_imagePath));
+                _image = Image.FromStream(ms, true);
             }
         }
 

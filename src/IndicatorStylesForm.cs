@@ -415,10 +415,12 @@ namespace Spotter
             // The color changes only when the picker returns OK.
             if (dlg.ShowPicker(this) != System.Windows.Forms.DialogResult.OK)
             {
+                dlg.Dispose();
                 return;
             }
             
             _uiLinkColorBtn.BackColor = dlg.Color;            
+            dlg.Dispose();
         }
 
         /// <summary>

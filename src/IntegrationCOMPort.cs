@@ -47,7 +47,7 @@ namespace Spotter
             catch (Exception ex)
             {
                 AppConfig.LogException(ex);
-                if (_serialPort.IsOpen)
+                if (_serialPort != null && _serialPort.IsOpen)
                 {
                     _serialPort.Close();
                 }

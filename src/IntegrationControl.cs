@@ -21,6 +21,10 @@ namespace Spotter {
         }
 
         public void Reset() {
+            // The buttons are disposed as they go, which also takes them out of the panel.
+            while (_uiPanel.Controls.Count > 0) {
+                _uiPanel.Controls[0].Dispose();
+            }
             _uiPanel.Controls.Clear();
 
             Width = 0;

@@ -560,6 +560,7 @@ namespace Spotter
 					isResizeLowRes = true;
 					_resize = resizeForm.NewResolution;
 				}
+				resizeForm.Dispose();
 			}
 			
 			img.Dispose();
@@ -935,6 +936,7 @@ namespace Spotter
 			this._uiExistingProjEdit.Name = "_uiExistingProjEdit";
 			this._uiExistingProjEdit.Size = new System.Drawing.Size(294, 20);
 			this._uiExistingProjEdit.TabIndex = 3;
+			this._uiExistingProjEdit.TextChanged += new System.EventHandler(this.OnExistingProjEditTextChanged);
 			this._uiExistingProjBtn.AutoSize = false;
 			this._uiRowsCountNum.Location = new System.Drawing.Point(147, 25);
 			this._uiRowsCountNum.Maximum = new decimal(new int[] {

@@ -233,11 +233,13 @@ namespace Spotter
 
         private void OnTxtCloseColorBtnClick(object sender, EventArgs e)
         {
-            ColorPickerForm colorForm = new ColorPickerForm(true);
-            colorForm.Color = _uiTxtCloseColorBtn.BackColor;
-            if (colorForm.ShowPicker(this) != DialogResult.OK) return;
+            using (ColorPickerForm colorForm = new ColorPickerForm(true))
+            {
+                colorForm.Color = _uiTxtCloseColorBtn.BackColor;
+                if (colorForm.ShowPicker(this) != DialogResult.OK) return;
 
-            _uiTxtCloseColorBtn.BackColor = colorForm.Color;
+                _uiTxtCloseColorBtn.BackColor = colorForm.Color;
+            }
             // Zero alpha means the close button is not shown, and the "Hide" caption says so.
             _uiTxtCloseColorBtn.Text = _uiTxtCloseColorBtn.BackColor.A == 0 ? "Hide" : string.Empty;
         }
@@ -257,6 +259,7 @@ namespace Spotter
         {
             HotspotContentLayoutForm dlg = new HotspotContentLayoutForm(_extraTextLayout);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void OnSpotDescrTextChanged(object sender, EventArgs e)
@@ -298,6 +301,7 @@ namespace Spotter
 
                 UpdateFrameModeControls();
             }
+            dlg.Dispose();
         }
 
         private void UpdateTextStyles()
@@ -653,6 +657,7 @@ namespace Spotter
         {
             AnimationStepForm dlg = new AnimationStepForm(_uiImagesLablesCombo.Text, _playToStep, _allHotspots, _imageLabels, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         protected void OnURLEditTextChanged(object sender, EventArgs eventArgs)

@@ -293,7 +293,7 @@ namespace Spotter
                 graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                 graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-                graphics.DrawImage(img, new Rectangle((boxsize - width) / 2, (boxsize - height) / 2, width, height), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
+                graphics.DrawImage(img, new Rectangle((boxsize - width) / 2, (boxsize - height) / 2, width, height), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, attributes);
             }
             try
             {
@@ -317,14 +317,14 @@ namespace Spotter
 
         private void AddNewListItem(string imageName, string imagePath)
         {
-            if(Path.GetExtension(imagePath).ToLower() != ".svg")
+            if(Path.GetExtension(imagePath).ToLower() != ".svg" && File.Exists(imagePath))
             {
                 // The bytes are read into memory so the file is not held open. The image is
                 // redrawn into a new bitmap before the stream is disposed, because a GDI+ image
                 // needs its stream for its whole lifetime.
                 using (var stream = new System.IO.MemoryStream(File.ReadAllBytes(imagePath)))
+                using (Image image = Image.FromStream(stream, true))
                 {
-                    Image image = Image.FromStream(stream, true);
                     _uiImageList.Images.Add(GetResizedImage(_uiImageList, image, 64));
                 }
             }
@@ -332,7 +332,7 @@ namespace Spotter
             {
                 // GDI+ cannot draw SVG, so a built-in resource named after the file is used, with
                 // '-' turned into '_' (e.g. "spot-red.svg" looks up "spot_red"). Otherwise a
-                // generic SVG icon is shown.
+                // generic SVG icon is shown, also for a file that is gone.
                 Image svgImage = null;
                 string fileName = Path.GetFileNameWithoutExtension(imagePath);
                 var res = Resources.ResourceManager.GetObject(fileName.Replace("-", "_"));
@@ -345,6 +345,7 @@ namespace Spotter
                     svgImage = ((Image)Resources.svgindictype).Clone() as Image;
                 }
                 _uiImageList.Images.Add(GetResizedImage(_uiImageList, svgImage, 64));
+                svgImage.Dispose();
             }
             
             ListViewItem item = new ListViewItem();

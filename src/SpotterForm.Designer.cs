@@ -186,7 +186,7 @@ namespace Spotter
 			// 
 			this.increaseZoomToolStripMenuItem.Name = "increaseZoomToolStripMenuItem";
 			this.increaseZoomToolStripMenuItem.ShortcutKeyDisplayString = "+";
-			this.increaseZoomToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt;
+			this.increaseZoomToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Oemplus)));
 			this.increaseZoomToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
 			this.increaseZoomToolStripMenuItem.Text = "Zoom-in";
 			this.increaseZoomToolStripMenuItem.ShowShortcutKeys = true;
@@ -196,7 +196,7 @@ namespace Spotter
 			// 
 			this.decreaseZoomToolStripMenuItem.Name = "decreaseZoomToolStripMenuItem";
 			this.decreaseZoomToolStripMenuItem.ShortcutKeyDisplayString = "-";
-			this.decreaseZoomToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt;
+			this.decreaseZoomToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.OemMinus)));
 			this.decreaseZoomToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
 			this.decreaseZoomToolStripMenuItem.Text = "Zoom-out";
 			this.increaseZoomToolStripMenuItem.ShowShortcutKeys = true;

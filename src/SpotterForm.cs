@@ -1066,8 +1066,8 @@ namespace Spotter
 		protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs eventArgs)
 		{
 			// KeyPreview is on, so the form sees these keys first; they apply only while the
-			// pointer is over the preview.
-			if (!_isPixBoxFocused)
+			// pointer is over the preview and a frame is shown.
+			if (!_isPixBoxFocused || _curImageIndex == -1)
 				return;
 
 			bool isHotspot = _uiPanesTabControl.SelectedTab == _uiHotspotTab;
@@ -1573,17 +1573,6 @@ namespace Spotter
 			_uiPicBox.BackColor    = System.Drawing.Color.Gray;
 			_uiHotspotPicBox.Visible = false;
 
-				// The vault is disposed, and the prefetched bitmap is dropped under the same lock
-				// the prefetch thread renders under.
-				if (_project != null && _project.ImageVault != null)
-				{
-					_project.ImageVault.Dispose();
-				}
-				lock (this)
-				{
-					_bitmapThreadBuffer.Clear();
-				}
-			
 			_uiIntegrationBtn.Visible = false;
 			_uiIntegrationControl.Reset();
 			if (_project != null && _project.Integration != null)
@@ -1594,7 +1583,21 @@ namespace Spotter
 			// Monitoring stops before the project is dropped, so no reload prompt refers to it.
 			StopProjectMon();
 
-			_project = null;
+			// The vault is disposed, the prefetched bitmap dropped and the project let go under the
+			// same lock the prefetch thread renders under.
+			lock (this)
+			{
+				if (_project != null && _project.ImageVault != null)
+				{
+					_project.ImageVault.Dispose();
+				}
+				foreach (System.Drawing.Bitmap bufImage in _bitmapThreadBuffer.Values)
+				{
+					bufImage.Dispose();
+				}
+				_bitmapThreadBuffer.Clear();
+				_project = null;
+			}
 
 			_uiPicBox.Invalidate();
 			// With enable false, EnableControls does not read _project, which is null at this
@@ -1985,6 +1988,7 @@ namespace Spotter
 			graphics.FillRegion(colorBrush, reg);
 			colorBrush.Dispose();
 			reg.Dispose();
+			path.Dispose();
 
 
 			// Center, grid and toolbar guides follow the viewer box, while the edge guide still
@@ -2245,6 +2249,9 @@ namespace Spotter
 				_bitmapBufferEvent.WaitOne();
 				lock (this)
 				{
+					// No project is open after a close, and one being loaded has no vault yet.
+					if (_project == null || _project.ImageVault == null)
+						continue;
 					// clear buffers
 					_bitmapThreadBuffer.Clear();
 					int num = _project.ImageVault.ImagesNumPerRow;
@@ -2455,6 +2462,8 @@ namespace Spotter
 		/// </summary>
 		private void MoveRowUp()
 		{
+			if (_curImageIndex == -1)
+				return;
 			int num = _project.ImageVault.ImageRowCount;
 			if (num <= 1)
 				return;
@@ -2480,6 +2489,8 @@ namespace Spotter
 		/// </summary>
 		private void MoveRowDown()
 		{
+			if (_curImageIndex == -1)
+				return;
 			int num = _project.ImageVault.ImageRowCount;
 			if (num <= 1)
 				return;

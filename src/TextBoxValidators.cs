@@ -27,8 +27,9 @@ namespace Spotter
 
             if (retval > max)
             {
-                // Drops the last typed character: with max 100, "1005" gives 100.
-                retval = Convert.ToInt32(edit.Text.Substring(0, edit.Text.Length - 1));   //remove last digit (max 35 -> 3)
+                // Drops the last typed character: with max 100, "1005" gives 100. A number still
+                // above max, such as one pasted in, gives max.
+                retval = Math.Min(Convert.ToInt32(edit.Text.Substring(0, edit.Text.Length - 1)), max);   //remove last digit (max 35 -> 3)
                 newCursorPos = edit.Text.Length;
             }
             else if (retval < min)

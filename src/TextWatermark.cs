@@ -110,7 +110,7 @@ namespace Spotter
         }
 
         /// <summary>
-        /// Only notifies OnDeleted subscribers.
+        /// Notifies OnDeleted subscribers, then lets go of the font.
         /// </summary>
         public void Dispose()
         {
@@ -118,6 +118,7 @@ namespace Spotter
             {
                 _deletedEvent(this);
             }
+            if (Font != null) Font.Dispose();
         }
 
         public event Action<ICanvasObject> OnSelected
@@ -263,11 +264,11 @@ namespace Spotter
             {
                 style |= FontStyle.Italic;
             }
-            if (fontStyle.Contains("Underline;"))
+            if (fontStyle.Contains("Underline"))
             {
                 style |= FontStyle.Underline;
             }
-            if (fontStyle.Contains("Strikeout;"))
+            if (fontStyle.Contains("Strikeout"))
             {
                 style |= FontStyle.Strikeout;
             }
