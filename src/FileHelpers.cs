@@ -88,8 +88,9 @@ namespace Spotter
                 lowResDstDirInfo.Create();
             var imageDstPath = lowResDstDirInfo.FullName + Path.DirectorySeparatorChar + srcFi.Name;
             var imageDstFi = new FileInfo(imageDstPath);
-            // A source already in the project folder is not copied onto itself.
-            if (imageDstFi.FullName != srcFi.FullName)
+            // A source already in the project folder is not copied onto itself, even when its path
+            // is given with other letter case, which names the same file on macOS.
+            if (!string.Equals(imageDstFi.FullName, srcFi.FullName, StringComparison.OrdinalIgnoreCase))
             {
                 if (imageDstFi.Exists)
                 {

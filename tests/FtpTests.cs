@@ -1,7 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace Spotter.Tests
@@ -20,11 +24,11 @@ namespace Spotter.Tests
         /// The publish dialog of a project of three frames that publishes to a new folder as
         /// "demo", with no browser and no Trial notice; shown, with nothing picked to upload to.
         /// </summary>
-        private static PublishForm ShowPublishForm(Project project)
+        private static PublishForm ShowPublishForm(Project project, string viewName = "demo")
         {
             AppConfig.CONFIG.ShowTrialWarning = false;
             project.PublishPath = Path.Combine(TestProjects.NewFolder(), "web");
-            project.ViewName = "demo";
+            project.ViewName = viewName;
             project.LaunchLocalBrowser = false;
             project.LaunchRemoteBrowser = false;
             PublishForm form = new PublishForm(project, false);
@@ -42,18 +46,69 @@ namespace Spotter.Tests
             Assert.Equal("Code: 530 Message: Authentication failed.", connection.Test());
         }
 
+        [Fact]
+        public void SavedConnectionKeepsItsPasswordOutOfTheSettingsFile()
+        {
+            ConnectionFTP connection = new ConnectionFTP { Alias = "Kept", Host = Env("HOST"), Port = Env("PORT"), UserName = Env("USER"), Password = "open sesame", InitFolder = "kept" };
+            AppConfig.CONFIG.Connections.Add(connection.Alias, connection);
+            AppConfig.CONFIG.WriteAppConfig();
+            AppConfig.CONFIG.Connections.Remove(connection.Alias);
+
+            string settings = File.ReadAllText(AppConfig.GetConfigFilePath());
+            ConnectionFTP read = new ConnectionFTP();
+            read.LoadFromXml(XDocument.Parse(settings).Descendants("connection").Single(c => c.Element("alias").Value == "Kept"));
+
+            Assert.DoesNotContain("open sesame", settings);
+            Assert.Equal("open sesame", read.Password);
+        }
+
+        [Fact]
+        public void ConnectionTestThatEndsAfterTheDialogClosedIsLetGo()
+        {
+            // A server that takes the connection and answers only once the dialog is closed.
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            using (PublishForm form = ShowPublishForm(TestProjects.NewProject(3)))
+            {
+                Find<Button>(form, "_uiAddConnectionBtn").PerformClick();
+                Find<TextBox>(form, "_uiHostEdit").Text = "127.0.0.1";
+                Find<TextBox>(form, "_uiPortEdit").Text = ((IPEndPoint)server.LocalEndpoint).Port.ToString();
+                Find<TextBox>(form, "_uiUserEdit").Text = "me";
+                ConnectionFTPControl editor = Find<ConnectionFTPControl>(form, "_uiConnectionControl");
+                typeof(ConnectionFTPControl).GetMethod("OnTestConnLblLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { editor, null });
+                TestProjects.PumpUntil(() => server.Pending(), seconds: 5);
+                AppConfig.CONFIG.Connections.Remove("FTP");
+            }
+            Assert.True(server.Pending());
+            using (TcpClient peer = server.AcceptTcpClient())
+            using (StreamReader reader = new StreamReader(peer.GetStream()))
+            using (StreamWriter writer = new StreamWriter(peer.GetStream()) { AutoFlush = true })
+            {
+                // The login is refused, and QUIT is answered, after which the client hangs up.
+                peer.ReceiveTimeout = 10000;
+                writer.Write("220 Ready\r\n");
+                for (string line; (line = reader.ReadLine()) != null; )
+                    writer.Write(line.StartsWith("QUIT") ? "221 Bye\r\n" : "530 Not logged in\r\n");
+            }
+            TestProjects.PumpUntil(() => false, seconds: 2);
+            server.Stop();
+        }
+
         /// <summary>
         /// A connection added and filled in the dialog becomes the project's, and the publish goes
-        /// up under its remote path; assets only leaves the page and the viewer out.
+        /// up under its remote path; assets only leaves the page and the viewer out, and a name
+        /// too long for the status line is shortened there.
         /// </summary>
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void PublishUploadsUnderTheRemotePath(bool assetsOnly)
+        [InlineData(false, "demo")]
+        [InlineData(true, "demo")]
+        [InlineData(false, "a-view-named-at-more-length-than-the-status-line-holds")]
+        public void PublishUploadsUnderTheRemotePath(bool assetsOnly, string viewName)
         {
             Project project = TestProjects.NewProject(3);
             string remotePath = Guid.NewGuid().ToString("N");
-            using (PublishForm form = ShowPublishForm(project))
+            string shown;
+            using (PublishForm form = ShowPublishForm(project, viewName))
             {
                 Find<Button>(form, "_uiAddConnectionBtn").PerformClick();
                 Find<TextBox>(form, "_uiHostEdit").Text = Env("HOST");
@@ -62,18 +117,19 @@ namespace Spotter.Tests
                 Find<TextBox>(form, "_uiPswEdit").Text = Env("PASSWORD");
                 Find<TextBox>(form, "_uiFolderEdit").Text = remotePath;
                 Find<CheckBox>(form, "_uiAssetsOnlyCheck").Checked = assetsOnly;
-                Find<Button>(form, "_uiPublishBtn").PerformClick();
+                shown = TestProjects.PumpUntil(() => true, start: () => Find<Button>(form, "_uiPublishBtn").PerformClick());
             }
 
+            Assert.Null(shown);
             ConnectionFTP connection = (ConnectionFTP)AppConfig.CONFIG.Connections[project.ActiveConnection];
             // Taken out again, so the app config that the main window's tests write and read back
             // stays as it was.
             AppConfig.CONFIG.Connections.Remove(project.ActiveConnection);
             Assert.Equal(remotePath, connection.InitFolder);
             string remote = Path.Combine(Env("ROOT"), remotePath);
-            foreach (string file in new[] { "demo.xml", "images/frame02.jpg" })
+            foreach (string file in new[] { viewName + ".xml", "images/frame02.jpg" })
                 Assert.Equal(File.ReadAllBytes(Path.Combine(project.PublishPath, file)), File.ReadAllBytes(Path.Combine(remote, file)));
-            Assert.Equal(!assetsOnly, File.Exists(Path.Combine(remote, "demo.html")));
+            Assert.Equal(!assetsOnly, File.Exists(Path.Combine(remote, viewName + ".html")));
             Assert.Equal(!assetsOnly, File.Exists(Path.Combine(remote, "viewer", "spotviewer.js")));
         }
 

@@ -179,6 +179,27 @@ namespace Spotter.Tests
         }
 
         [Fact]
+        public void LineHeightDialogOpensOnAHeightAboveItsRange()
+        {
+            using (DecimalAquireForm dialog = new DecimalAquireForm(120, "Line Height", "Line height in pixels (0 = default):"))
+            {
+                dialog.Show();
+                Assert.Equal(100, Find<NumericUpDown>(dialog, "_uiNumberCtrl").Value);
+            }
+        }
+
+        [Fact]
+        public void IndicatorDialogListsAPictureWhoseFileIsGone()
+        {
+            Dictionary<string, string> indicators = new Dictionary<string, string> { { "gone.png", Path.Combine(TestProjects.NewFolder(), "gone.png") } };
+            using (SpotIndicatorSelectionForm dialog = new SpotIndicatorSelectionForm(indicators, false, new HotspotPolyStyles()))
+            {
+                dialog.Show();
+                Assert.Equal("gone.png", Assert.Single(Find<ListView>(dialog, "_uiSpotListView").Items.Cast<ListViewItem>()).Text);
+            }
+        }
+
+        [Fact]
         public void PolygonSpotWithoutAnOutlineIsSavedAndReadBackTwice()
         {
             Project project = TestProjects.NewProject(6);

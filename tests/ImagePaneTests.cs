@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -70,13 +71,49 @@ namespace Spotter.Tests
 
             Control<TextBox>(pane, "_uiMarkEdit").Text = "Sample";
             Raise(pane, "OnAddNewTextMarkClick");
+            TextWatermark added = (TextWatermark)Assert.Single(project.CanvasObjects.Values);
+            added.Font = new Font(added.Font, FontStyle.Bold | FontStyle.Underline | FontStyle.Strikeout);
             Project reopened = TestProjects.SaveAndReopen(project);
             ImagePane reopenedPane = OpenPane(reopened);
 
             TextWatermark mark = Assert.IsType<TextWatermark>(Assert.Single(reopened.CanvasObjects.Values));
             Assert.Equal("Sample", mark.Text);
+            Assert.Equal(FontStyle.Bold | FontStyle.Underline | FontStyle.Strikeout, mark.Font.Style);
             mark.Selected = true;
             Assert.Equal("Sample", Control<TextBox>(reopenedPane, "_uiMarkEdit").Text);
+        }
+
+        [Fact]
+        public void ImageWatermarkWhosePictureCannotBeReadAgainDrawsNothing()
+        {
+            string picture = Path.Combine(TestProjects.NewFolder(), "mark.png");
+            using (Bitmap bitmap = new Bitmap(8, 8))
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            ImageWatermark mark = new ImageWatermark(new PointF(0, 0));
+            mark.ImagePath = picture;
+
+            Assert.Throws<FileNotFoundException>(() => mark.ImagePath = picture + ".gone");
+            using (Bitmap frame = new Bitmap(20, 20))
+            using (Graphics g = Graphics.FromImage(frame))
+                mark.Draw(g, 1, point => point);
+        }
+
+        [Fact]
+        public void PathDeletedOnTheCanvasLeavesTheListWhicheverItemIsSelected()
+        {
+            Project project = TestProjects.NewProject(3);
+            ImagePane pane = OpenPane(project);
+            ListView paths = Control<ListView>(pane, "_uiPathList");
+            // Each path is started and finished with the one button.
+            for (int i = 0; i < 4; i++)
+                Raise(pane, "OnSimplePathBtnClick");
+            IImageEffect first = (IImageEffect)paths.Items[0].Tag;
+
+            // The main window's Delete key removes the path from the project's effects.
+            paths.Items[1].Selected = true;
+            project.ImageEffects.Remove(first);
+
+            Assert.Equal(new[] { "Path 1" }, paths.Items.Cast<ListViewItem>().Select(item => item.Text));
         }
 
         [Fact]

@@ -51,6 +51,49 @@ namespace Spotter.Tests
         }
 
         [Fact]
+        public void DeletingARowMovesTheLabelsOfTheRowsAfterIt()
+        {
+            Project project = TestProjects.NewProject(9, 3, "Labels");
+            project.ImageVault.SwitchCurrentRowIndex(2);
+            project.ImageVault.SetLabelForImageIndex(1, new ImageVault.ImageProperty { Label = "cap" });
+
+            project.ImageVault.DeleteRow(1);
+
+            Assert.Equal("cap", project.ImageVault.GetLabelForImageIndex(4, false).Label);
+        }
+
+        [Fact]
+        public void FolderLoadedAgainIsShownFromItsFirstRow()
+        {
+            Project project = TestProjects.NewProject(9, 3, "Reload");
+            project.ImageVault.SwitchCurrentRowIndex(2);
+
+            project.ImageVault.LoadImageFolder(true);
+
+            Assert.Equal(0, project.ImageVault.CurrentRowIndex);
+            Assert.Equal("frame00.jpg", project.ImageVault.GetFileInfoFromImageIndex(0, true).Name);
+        }
+
+        [Fact]
+        public void AFrameWhoseFileIsGoneLeavesTheOthersWithTheirHotspots()
+        {
+            Project project = TestProjects.NewProject(4);
+            Hotspot spot = new Hotspot(0);
+            spot.Add(2, new HotspotPoint(10, 12));
+            project.HotspotsSettings.AllSpots.Add(spot.Name, spot);
+            project.Save(new CoordinateSystem(1, 1, new PointF()));
+            File.Delete(Path.Combine(project.ProjectOrigImagePath, "frame00.jpg"));
+
+            Project reopened = Project.FromProjectFile(Path.Combine(project.ProjectPath, "demo.xml.wr360"));
+            reopened.Load(false);
+
+            Assert.Equal(3, reopened.ImageVault.ImageCount);
+            Assert.Equal(3, reopened.ImageVault.DrawingImages.Count);
+            Assert.Equal("frame02.jpg", reopened.ImageVault.GetFileInfoFromImageIndex(1, true).Name);
+            Assert.Equal(new[] { 1 }, reopened.HotspotsSettings.AllSpots["spot1"].Keys);
+        }
+
+        [Fact]
         public void JsonReferencePlacesHotspotsOnTheirFrames()
         {
             string json = Path.Combine(TestProjects.NewFolder(), "ref.json");

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace Spotter.Tests
@@ -18,6 +19,10 @@ namespace Spotter.Tests
 
             TabControl tabs = form.Controls.Find("_uiPanesTabControl", true).OfType<TabControl>().Single();
             Assert.Equal(new[] { "Interface", "Control", "Hotspots", "Images" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            // The preview's menu is built with shortcuts that a key can give (a modifier alone is refused).
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(SpotterForm).GetField("_uiPicBoxContextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            ToolStripMenuItem magnify = menu.Items.OfType<ToolStripMenuItem>().Single(item => item.Text == "Magnify");
+            Assert.All(magnify.DropDownItems.OfType<ToolStripMenuItem>(), item => Assert.True(ToolStripManager.IsValidShortcut(item.ShortcutKeys), item.Text));
             Assert.Equal(Portable.Licensing.LicenseType.Trial, SpotterForm.LicenseType);
             Assert.Equal(new PurchaseForm().Text, promo);
 
@@ -42,6 +47,33 @@ namespace Spotter.Tests
 
             Assert.True(focused);
             Assert.Equal("frame02.jpg", shown);
+        }
+
+        [Fact]
+        public void KeysOverThePreviewAfterTheProjectIsClosedDoNothing()
+        {
+            SpotterForm form = TestProjects.OpenInMainWindow(TestProjects.NewProject(4, 2, "Closed"), out _);
+            PictureBox picBox = (PictureBox)form.Controls.Find("_uiPicBox", true)[0];
+            typeof(SpotterForm).GetMethod("OnCloseBtnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+
+            typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picBox, new object[] { System.EventArgs.Empty });
+            typeof(SpotterForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), Keys.Up });
+            KeyEventArgs delete = new KeyEventArgs(Keys.Delete);
+            typeof(SpotterForm).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { delete });
+            form.Dispose();
+
+            Assert.False(delete.Handled);
+        }
+
+        [Fact]
+        public void SettingsWrittenAgainKeepTheirNewValues()
+        {
+            AppConfig.CONFIG.WriteAppConfig();
+            AppConfig.CONFIG.AppWndWidth = 1234;
+            AppConfig.CONFIG.WriteAppConfig();
+
+            XElement window = XDocument.Load(AppConfig.GetConfigFilePath()).Descendants("window").Single();
+            Assert.Equal("1234", window.Attribute("width").Value);
         }
 
         [Fact]
