@@ -873,12 +873,12 @@ namespace Spotter
     {
       // The deleted path's list item is found by matching each item's Tag against the path
       // object, whichever item is selected.
-      foreach (ListViewItem selected in _uiPathList.Items)
+      foreach (ListViewItem listItem in _uiPathList.Items)
       {
-        ImageEffectPath pathEffect = selected.Tag as ImageEffectPath;
+        ImageEffectPath pathEffect = listItem.Tag as ImageEffectPath;
         if (pathEffect != null && obj == pathEffect)
         {
-          _uiPathList.Items.Remove(selected);
+          _uiPathList.Items.Remove(listItem);
           _project.SelectedPathEffect = null;
           _pathEffect = null;// after click finish reset the value so that new path can be started
           SetValuesChanged(NotifyMessages.PaneMessages.InvlidateView);

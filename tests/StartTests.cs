@@ -93,7 +93,6 @@ namespace Spotter.Tests
             Assert.Equal("Project has been modified. Reload?", prompt);
             Project reloaded = (Project)typeof(SpotterForm).GetField("_project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
             Assert.Equal(ViewerSkin.SkinType.round, reloaded.SkinType);
-            // The settings are written once a process, when its window closes, as the first test did.
             form.Dispose();
         }
     }
