@@ -96,8 +96,8 @@ namespace Spotter.Tests
 
         /// <summary>
         /// A connection added and filled in the dialog becomes the project's, and the publish goes
-        /// up under its remote path; assets only leaves the page and the viewer out, and a name
-        /// too long for the status line is shortened there.
+        /// up under its remote path; assets only leaves the page and the viewer out, and a file
+        /// name longer than the status line holds is shown whole there.
         /// </summary>
         [Theory]
         [InlineData(false, "demo")]
