@@ -207,7 +207,7 @@ namespace Spotter
         private bool Connect(FTPSClient client, out string result)
         {
             result = string.Empty;
-            EncryptionType encryption = (EncryptionType)Convert.ToInt32(Encryption);
+            EncryptionType encryption = (EncryptionType)Encryption;
             ESSLSupportMode sslMode;
             switch (encryption)
             {
