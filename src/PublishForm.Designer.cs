@@ -85,7 +85,7 @@ namespace Spotter
             // 
             // _uiPublishPathBtn
             // 
-            this._uiPublishPathBtn.Image = ((System.Drawing.Image)(Properties.Resources.folder_horizontal));
+            this._uiPublishPathBtn.Image = Properties.Resources.folder_horizontal;
             this._uiPublishPathBtn.Location = new System.Drawing.Point(482, 16);
             this._uiPublishPathBtn.Name = "_uiPublishPathBtn";
             this._uiPublishPathBtn.Size = new System.Drawing.Size(26, 22);
@@ -269,7 +269,7 @@ namespace Spotter
             // 
             // _uiAddConnectionBtn
             // 
-            this._uiAddConnectionBtn.Image = ((System.Drawing.Image)(Properties.Resources.plus));
+            this._uiAddConnectionBtn.Image = Properties.Resources.plus;
             this._uiAddConnectionBtn.Location = new System.Drawing.Point(264, 211);
             this._uiAddConnectionBtn.Name = "_uiAddConnectionBtn";
             this._uiAddConnectionBtn.Size = new System.Drawing.Size(26, 22);
@@ -280,7 +280,7 @@ namespace Spotter
             // 
             // _uiRemoveConnectionBtn
             // 
-            this._uiRemoveConnectionBtn.Image = ((System.Drawing.Image)(Properties.Resources.minus_circle));
+            this._uiRemoveConnectionBtn.Image = Properties.Resources.minus_circle;
             this._uiRemoveConnectionBtn.Location = new System.Drawing.Point(292, 211);
             this._uiRemoveConnectionBtn.Name = "_uiRemoveConnectionBtn";
             this._uiRemoveConnectionBtn.Size = new System.Drawing.Size(26, 22);
