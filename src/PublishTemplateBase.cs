@@ -109,16 +109,16 @@ namespace Spotter
         {
             for (var i = 0; i < 3; i++)
             {
-                var tmpIdx = htmlContent.IndexOf(handle);
-                if (tmpIdx < 0)
+                var handleIdx = htmlContent.IndexOf(handle);
+                if (handleIdx < 0)
                 {
                     return htmlContent;
                 }
 
                 // A handle on the first line has no newline before it, and the text is then
                 // returned unchanged.
-                var tmp = htmlContent.LastIndexOf("\n", tmpIdx);
-                if (tmp < 0)
+                var newlineIdx = htmlContent.LastIndexOf("\n", handleIdx);
+                if (newlineIdx < 0)
                 {
                     return htmlContent;
                 }
@@ -126,7 +126,7 @@ namespace Spotter
                 // Cuts from the character before the preceding newline through the end of the
                 // handle, which removes the handle's line along with that line break. The loop
                 // makes at most three passes, so a fourth occurrence stays in place.
-                htmlContent = htmlContent.Remove(tmp - 1, tmpIdx + handle.Length - tmp + 1);
+                htmlContent = htmlContent.Remove(newlineIdx - 1, handleIdx + handle.Length - newlineIdx + 1);
             }
 
             return htmlContent;
