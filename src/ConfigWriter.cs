@@ -278,7 +278,7 @@ namespace Spotter
                 if (hotspot.MinIndicatorScale != 100) xhsElement.SetAttribute("minIndicatorScale", hotspot.MinIndicatorScale.ToString());
 
                 // write margin, align
-                if (hotspot.HasContent && ((int)hotspot.RenderMode == 1 || (int)hotspot.RenderMode == 2 || (int)hotspot.RenderMode == 0))
+                if (hotspot.HasContent && (hotspot.RenderMode == 1 || hotspot.RenderMode == 2 || hotspot.RenderMode == 0))
                 {
                     if (hotspot.Align.Length > 0 || hotspot.Margin.Length > 0)
                     {
@@ -289,7 +289,7 @@ namespace Spotter
                     }
                     else
                     {
-                        if ((int)hotspot.RenderMode != 0)
+                        if (hotspot.RenderMode != 0)
                         {
                             xhsElement.SetAttribute("offsetX", hotspot.OffsetX.ToString());
                             xhsElement.SetAttribute("offsetY", hotspot.OffsetY.ToString());
