@@ -268,14 +268,14 @@ namespace Spotter
                 // Always active
                 if (hotspot.AlwaysActive > 0) xhsElement.SetAttribute("alwaysActive", hotspot.AlwaysActive.ToString());
                 // Content Fade-In
-                if (hotspot.ContentFadeIn != 300) xhsElement.SetAttribute("contentFadeIn", hotspot.ContentFadeIn.ToString());
+                if (hotspot.ContentFadeIn != Hotspot.constContentFadeIn) xhsElement.SetAttribute("contentFadeIn", hotspot.ContentFadeIn.ToString());
                 // Content Fade-Out
-                if (hotspot.ContentFadeOut != 200) xhsElement.SetAttribute("contentFadeOut", hotspot.ContentFadeOut.ToString());
+                if (hotspot.ContentFadeOut != Hotspot.constContentFadeOut) xhsElement.SetAttribute("contentFadeOut", hotspot.ContentFadeOut.ToString());
 
                 // wrap
                 if (!hotspot.Wrap) xhsElement.SetAttribute("wrap", hotspot.Wrap.ToString().ToLower());
                 // minIndicatorScale
-                if (hotspot.MinIndicatorScale != 100) xhsElement.SetAttribute("minIndicatorScale", hotspot.MinIndicatorScale.ToString());
+                if (hotspot.MinIndicatorScale != Hotspot.constMinIndicatorScale) xhsElement.SetAttribute("minIndicatorScale", hotspot.MinIndicatorScale.ToString());
 
                 // write margin, align
                 if (hotspot.HasContent && (hotspot.RenderMode == 1 || hotspot.RenderMode == 2 || hotspot.RenderMode == 0))
