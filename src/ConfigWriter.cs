@@ -351,12 +351,12 @@ namespace Spotter
                 }
 
                 // url, url target
-                if (hotspot.URL.Length > 0 && (int)hotspot.ClickAction == 0)
+                if (hotspot.URL.Length > 0 && hotspot.ClickAction == Hotspot.ActionType.None)
                 {
                     xhsInfoElement.SetAttribute("url", hotspot.URL);
                     xhsInfoElement.SetAttribute("urlTarget", hotspot.UrlTarget.ToString());
                 }
-                else if ((int)hotspot.ClickAction != 0)
+                else if (hotspot.ClickAction != Hotspot.ActionType.None)
                 {
                     xhsInfoElement.SetAttribute("clickAction", ((int)hotspot.ClickAction).ToString());
                     if (!string.IsNullOrEmpty(hotspot.ClickData))
