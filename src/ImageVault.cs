@@ -397,7 +397,7 @@ namespace Spotter
                 foreach (Image img in tempDrawingList)
                 {
                     _drawingList.Remove(img);
-                    ((Bitmap)img).Dispose();
+                    img.Dispose();
                 }
             }
         }
@@ -427,7 +427,7 @@ namespace Spotter
                         int selUIIndex = replaceIdxArray[dIndex];
                         int adjustIdx = GetAdjustedImageIndex(selUIIndex); 
                         _combFileInfoList[adjustIdx] = info;
-                        ((Bitmap)_drawingList[selUIIndex]).Dispose();
+                        _drawingList[selUIIndex].Dispose();
                         _drawingList[selUIIndex] = CreateSafeImage(info.FullName);
                         dIndex++;
                     }
