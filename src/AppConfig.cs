@@ -541,7 +541,7 @@ namespace Spotter
             {
                 System.Xml.XmlElement item_int_elem = _xmlWriter.CreateElement("integration");
                 int_elem.AppendChild(item_int_elem);
-                ((IXmlPersist)integ).SaveToXml(_xmlWriter, item_int_elem);
+                integ.SaveToXml(_xmlWriter, item_int_elem);
             }
 
             // Save overwrites the file in place; IsFirstRun reports false from then on.
