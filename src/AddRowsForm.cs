@@ -26,7 +26,7 @@ namespace Spotter
         private TextBox _uiImagePathEdit;
         private FolderBrowserDialog _uiFolderBrowserDlg;
         private CheckBox _uiMonStartCheck;
-        private Button _uiClearRenameBtn;
+        private Button _uiClearPathBtn;
 
         public int Number
         {
@@ -99,7 +99,7 @@ namespace Spotter
             _uiImagePathEdit.Text = _uiFolderBrowserDlg.SelectedPath;
         }
 
-        private void OnClearRenameBtnClick(object sender, EventArgs e)
+        private void OnClearPathBtnClick(object sender, EventArgs e)
         {
             _uiImagePathEdit.Text = string.Empty;
         }
@@ -120,7 +120,7 @@ namespace Spotter
             // stays false.
             _uiMonStartCheck.Enabled = pathValid && !_monitorAlreadyOn;
             // Clearing is offered for any text, whether or not it names an existing folder.
-            _uiClearRenameBtn.Enabled = !string.IsNullOrEmpty(path);
+            _uiClearPathBtn.Enabled = !string.IsNullOrEmpty(path);
         }
 
         protected override void Dispose(bool disposing)
@@ -144,7 +144,7 @@ namespace Spotter
             _uiImagePathEdit = new TextBox();
             _uiFolderBrowserDlg = new FolderBrowserDialog();
             _uiMonStartCheck = new CheckBox();
-            _uiClearRenameBtn = new Button();
+            _uiClearPathBtn = new Button();
             ((ISupportInitialize)(_uiNumberCtrl)).BeginInit();
             SuspendLayout();
             // 
@@ -225,16 +225,16 @@ namespace Spotter
             _uiMonStartCheck.Text = "Start folder monitor";
             _uiMonStartCheck.UseVisualStyleBackColor = true;
             // 
-            // _uiClearRenameBtn
+            // _uiClearPathBtn
             // 
-            _uiClearRenameBtn.Enabled = false;
-            _uiClearRenameBtn.Image = Spotter.Properties.Resources.minus_circle;
-            _uiClearRenameBtn.Location = new Point(372, 107);
-            _uiClearRenameBtn.Name = "_uiClearRenameBtn";
-            _uiClearRenameBtn.Size = new Size(26, 21);
-            _uiClearRenameBtn.TabIndex = 5;
-            _uiClearRenameBtn.UseVisualStyleBackColor = true;
-            _uiClearRenameBtn.Click += new EventHandler(OnClearRenameBtnClick);
+            _uiClearPathBtn.Enabled = false;
+            _uiClearPathBtn.Image = Spotter.Properties.Resources.minus_circle;
+            _uiClearPathBtn.Location = new Point(372, 107);
+            _uiClearPathBtn.Name = "_uiClearPathBtn";
+            _uiClearPathBtn.Size = new Size(26, 21);
+            _uiClearPathBtn.TabIndex = 5;
+            _uiClearPathBtn.UseVisualStyleBackColor = true;
+            _uiClearPathBtn.Click += new EventHandler(OnClearPathBtnClick);
             // 
             // AddRowsForm
             // 
@@ -242,7 +242,7 @@ namespace Spotter
             AutoScaleMode = AutoScaleMode.Font;
             Font = new Font("Helvetica Regular", 8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             ClientSize = new Size(434, 228);
-            Controls.Add(_uiClearRenameBtn);
+            Controls.Add(_uiClearPathBtn);
             Controls.Add(_uiMonStartCheck);
             Controls.Add(label4);
             Controls.Add(_uiImageBrowseBtn);
