@@ -122,11 +122,11 @@ namespace Spotter
 		}
 		
 		/// <summary>
-		/// Save Button Click Event Handler.
+		/// Create Button Click Event Handler.
 		/// </summary>
 		/// <param name="sender">Event Sender</param>
 		/// <param name="e">Event Args</param>
-		private void OnSaveBtnClick(object sender, EventArgs e)
+		private void OnCreateBtnClick(object sender, EventArgs e)
 		{
 			if (_uiPixriotCompatCheck.Checked)
 			{
@@ -841,7 +841,7 @@ namespace Spotter
 			this._uiCreateBtn.Text = "Create";
 			this._uiCreateBtn.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this._uiCreateBtn.UseVisualStyleBackColor = true;
-			this._uiCreateBtn.Click += new System.EventHandler(this.OnSaveBtnClick);
+			this._uiCreateBtn.Click += new System.EventHandler(this.OnCreateBtnClick);
 			this._uiPixriotCompatCheck.AutoSize = true;
 			this._uiPixriotCompatCheck.Checked = true;
 			this._uiPixriotCompatCheck.CheckState = System.Windows.Forms.CheckState.Checked;
