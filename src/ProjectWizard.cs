@@ -20,7 +20,7 @@ namespace Spotter
 		private DirectoryInfo _projectFolder;
 		private DirectoryInfo _dstImagesFolder;
 		private DirectoryInfo _srcImagesFolder;
-		private Thread _publishThread;
+		private Thread _createThread;
 		private String _imageRename = string.Empty;
 		private Size _resize = new Size();
 		private bool _isResizeLowRes = false;
@@ -190,9 +190,9 @@ namespace Spotter
 			// Create, Cancel and the control box stay disabled until EndOfThread, so the dialog
 			// cannot be closed or submitted twice while files are being written. As a background
 			// thread, it does not keep the process alive.
-			_publishThread = new Thread(CreateThreaded);
-			_publishThread.IsBackground = true;
-			_publishThread.Start();
+			_createThread = new Thread(CreateThreaded);
+			_createThread.IsBackground = true;
+			_createThread.Start();
 		}
 		
 		/// <summary>
