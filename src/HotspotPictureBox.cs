@@ -193,7 +193,7 @@ namespace Spotter {
                 float fragmentX = _realCoord.X - halfWidth;
                 float fragmentY = _realCoord.Y - halfHeight;
                 gr.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-                gr.DrawImage(_image, new Rectangle(0, 0, zoomBitmap.Width, zoomBitmap.Height), new Rectangle((int)fragmentX, (int)fragmentY, (int)Width, (int)Height), GraphicsUnit.Pixel);
+                gr.DrawImage(_image, new Rectangle(0, 0, zoomBitmap.Width, zoomBitmap.Height), new Rectangle((int)fragmentX, (int)fragmentY, Width, Height), GraphicsUnit.Pixel);
                 if (currentPosition != null) {
                     using (SolidBrush br = new SolidBrush(spot.ProjectData.PathSelColor)) {
                         // Marker centre is the point's offset from the patch origin scaled by
@@ -213,7 +213,7 @@ namespace Spotter {
 
                     //Draw cross
                     var sliced_img = Image;
-                    using (Pen pen = new Pen(spot.ProjectData.PathColor, (float)spot.ProjectData.PathWidth)) {
+                    using (Pen pen = new Pen(spot.ProjectData.PathColor, spot.ProjectData.PathWidth)) {
                         //top vertical
                         gr1.DrawLine(pen, halfWidth, 10, halfWidth, halfHeight - _crossOpening);
                         //bottom vertical

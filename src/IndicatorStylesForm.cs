@@ -78,9 +78,9 @@ namespace Spotter
                 ExtractLinkStyles(link);
             }
 
-            _uiLinkWidthEdit.Value = (decimal)_linkWidth;
-            _uiLinkContOffsetEdit.Value = (decimal)_linkOffsetContent;
-            _uiLinkIndicOffsetEdit.Value = (decimal)_linkOffsetIndicator;
+            _uiLinkWidthEdit.Value = _linkWidth;
+            _uiLinkContOffsetEdit.Value = _linkOffsetContent;
+            _uiLinkIndicOffsetEdit.Value = _linkOffsetIndicator;
             _uiLinkColorBtn.BackColor = _linkColor;
             // Opacity is kept as a fraction but edited as a percent: 0.7 shows as 70.
             _uiLinkOpacityEdit.Value = (int)(_linkOpacity * 100);

@@ -342,7 +342,7 @@ namespace Spotter
                 }
                 else
                 {
-                    svgImage = ((Image)Resources.svgindictype).Clone() as Image;
+                    svgImage = Resources.svgindictype.Clone() as Image;
                 }
                 _uiImageList.Images.Add(GetResizedImage(_uiImageList, svgImage, 64));
                 svgImage.Dispose();
