@@ -75,12 +75,6 @@ namespace Spotter
       if (_fit == null)
         return;
 
-      double A = _fit[0, 0];
-      double B = _fit[1, 0];
-      double C = _fit[2, 0];
-      double D = _fit[3, 0];
-      double E = _fit[4, 0];
-      double F = _fit[5, 0];
       foreach (int rowIndex in rowIndexesWithSpots)
         hotspot[rowIndex] = GetStickyPoint(hotspot[rowIndex]);
     }

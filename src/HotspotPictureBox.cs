@@ -159,8 +159,7 @@ namespace Spotter {
                 base.OnPaint(pe);
                 return;
             }
-            Image img = Image;
-            img?.Dispose();
+            Image?.Dispose();
             pe.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
             pe.Graphics.DrawImage(_bufferedImage, new Rectangle(0, 0, _bufferedImage.Width, _bufferedImage.Height));
         }
@@ -212,7 +211,6 @@ namespace Spotter {
                     zoomBitmap.Dispose();
 
                     //Draw cross
-                    var sliced_img = Image;
                     using (Pen pen = new Pen(spot.ProjectData.PathColor, spot.ProjectData.PathWidth)) {
                         //top vertical
                         gr1.DrawLine(pen, halfWidth, 10, halfWidth, halfHeight - _crossOpening);
