@@ -180,12 +180,12 @@ namespace Spotter
         {
             num = num.Trim();
             // No sign is allowed, so a negative period falls back to the default.
-            var provider = NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands;
+            var style = NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands;
             // Uses a fixed culture so "2.5" reads the same on every machine.
             var en = CultureInfo.CreateSpecificCulture("en-US");
 
             var argFloat = 0.0f;
-            if (float.TryParse(num, provider, en, out argFloat))
+            if (float.TryParse(num, style, en, out argFloat))
                 return argFloat;
             return defaultVal;
         }
