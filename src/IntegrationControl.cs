@@ -102,7 +102,7 @@ namespace Spotter {
                 button.Enabled = button.Command.Enabled;
                 _uiPanel.Controls.Add(button);
                 _uiTooltip.SetToolTip(button, button.Command.Tooltip);
-                _controlWidth += _buttonSize + 10;
+                _controlWidth += _buttonSize + _marginRight;
             });
         }
 
