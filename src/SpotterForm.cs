@@ -2569,7 +2569,7 @@ namespace Spotter
 			// Show current
 			DrawImage(_curImageIndex);
 			// Save direction of spin
-			_lastRotationDir = (_project.RotationSettings.rotateDirection == (int)Rotationdir.DIR_LEFT) ? -1 : (int)Rotationdir.DIR_LEFT;
+			_lastRotationDir = (_project.RotationSettings.rotateDirection == (int)Rotationdir.DIR_LEFT) ? (int)Rotationdir.DIR_RIGHT : (int)Rotationdir.DIR_LEFT;
 			return !ret;
 		}
 
@@ -2589,7 +2589,7 @@ namespace Spotter
 			// Show current
 			DrawImage(_curImageIndex);
 			// Save direction of spin
-			_lastRotationDir = (_project.RotationSettings.rotateDirection == (int)Rotationdir.DIR_LEFT) ? (int)Rotationdir.DIR_LEFT : -1;
+			_lastRotationDir = (_project.RotationSettings.rotateDirection == (int)Rotationdir.DIR_LEFT) ? (int)Rotationdir.DIR_LEFT : (int)Rotationdir.DIR_RIGHT;
 			return !ret;
 		}
 
