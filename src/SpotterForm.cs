@@ -1808,7 +1808,7 @@ namespace Spotter
 			if (eventArgs.Button == System.Windows.Forms.MouseButtons.Left && !_project.HotspotsSettings.CurrentSpot.IsPoly)
 			{
 				int index = _project.ImageVault.GetAdjustedImageIndex(_curImageIndex);
-				System.Drawing.PointF screenPoint = GetCoordSystem().TranslatePointToReal((System.Drawing.PointF)new System.Drawing.Point(eventArgs.X, eventArgs.Y));
+				System.Drawing.PointF screenPoint = GetCoordSystem().TranslatePointToReal(new System.Drawing.Point(eventArgs.X, eventArgs.Y));
 				_project.HotspotsSettings.CurrentSpot.AddPointAtIndex(index, new HotspotPoint(screenPoint), _project.ImageVault);
 				if (_project.UseAutoPath && !_project.HotspotsSettings.CurrentSpot.ProjectData.StickToAutoPath)
 					_project.HotspotsSettings.CurrentSpot.UpdateAutoPath(_project.ImageVault);
@@ -2041,8 +2041,8 @@ namespace Spotter
 				int firstImage = -1;
 				int lastImage = -1;
 				
-				System.Drawing.Pen pathPen = new System.Drawing.Pen(hotspot.ProjectData.PathColor, (float)hotspot.ProjectData.PathWidth);
-				System.Drawing.Pen pathPenSelected = new System.Drawing.Pen(hotspot.ProjectData.PathSelColor, (float)hotspot.ProjectData.PathSelWidth);
+				System.Drawing.Pen pathPen = new System.Drawing.Pen(hotspot.ProjectData.PathColor, hotspot.ProjectData.PathWidth);
+				System.Drawing.Pen pathPenSelected = new System.Drawing.Pen(hotspot.ProjectData.PathSelColor, hotspot.ProjectData.PathSelWidth);
 				for (int col = 0; col < _project.ImageVault.ImagesNumPerRow; col++)
 				{
 					m++;
@@ -2122,7 +2122,7 @@ namespace Spotter
 			if (pnts.Count == 0)
 				return;
 
-			System.Drawing.Pen pathPen = new System.Drawing.Pen(hspot.ProjectData.PathColor, (float)1);
+			System.Drawing.Pen pathPen = new System.Drawing.Pen(hspot.ProjectData.PathColor, 1);
 			// 5 px dash, 4 px gap, so the auto path reads apart from the drawn path.
 			pathPen.DashPattern = new float[] { 5, 4 };
 			graphics.DrawPolygon(pathPen, pnts.ToArray());
@@ -2303,7 +2303,7 @@ namespace Spotter
 					    System.Drawing.SizeF panelSize = new System.Drawing.SizeF();
 
 					    if (_project.ClipboxFitImages)
-						    panelSize = (System.Drawing.SizeF)_project.ViewerSize.ToSize();
+						    panelSize = _project.ViewerSize.ToSize();
 					    else if (!_project.ClicboxPreview)
 						    panelSize = new System.Drawing.SizeF( _uiPicBox.Width, _uiPicBox.Height);
 					    // Prefetched frames always take the fast resize. The bicubic timer armed
@@ -2333,7 +2333,7 @@ namespace Spotter
 			_bicubicRedrawTimer.Stop();
 			System.Drawing.SizeF panelSize = new System.Drawing.SizeF();
 			if (_project.ClipboxFitImages)
-				panelSize = (System.Drawing.SizeF)_project.ViewerSize.ToSize();
+				panelSize = _project.ViewerSize.ToSize();
 			else if (!_project.ClicboxPreview)
 				panelSize = new System.Drawing.SizeF(_uiPicBox.Width, _uiPicBox.Height);
 
@@ -2668,7 +2668,7 @@ namespace Spotter
 				tick = ps;
 				if (_project.ControlSettings.dragSpeed > 0.0f)
 				{
-					tick *= (float)_project.ControlSettings.dragSpeed;
+					tick *= _project.ControlSettings.dragSpeed;
 				}
 			}
 			tick = (float)System.Math.Ceiling(tick);
@@ -2741,7 +2741,7 @@ namespace Spotter
 			// duration and distance.
 			_dragTimeCount = TotalMilliseconsNow() - _dragTimeCount;
 			_dragMoveCount = _totalMouseMove - _dragMoveCount;
-			float dragSpeed = (float)_dragMoveCount / (float)(_dragTimeCount);
+			float dragSpeed = _dragMoveCount / _dragTimeCount;
 			if (dragSpeed > 0.1 && _sameDragPosSkipTime < 120)
 			{
 				_lastDragSpeed = dragSpeed;
@@ -2775,7 +2775,7 @@ namespace Spotter
 				float endTime = _project.RotationSettings.inertiaRelToDragSpeed ?
 					_project.RotationSettings.inertiaTimeToStop * _lastDragSpeed : _project.RotationSettings.inertiaTimeToStop;
 				float maxTime = _project.RotationSettings.inertiaMaxInterval;
-				float lastTime = (float)(TotalMilliseconsNow() - _inertiaStartTime);
+				float lastTime = TotalMilliseconsNow() - _inertiaStartTime;
 				float maxTimeToEndTimeRatio = maxTime;
 				float lastTimeToEndTimeRatio = lastTime / endTime;
 				lastTime = lastTimeToEndTimeRatio;
