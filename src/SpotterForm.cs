@@ -2776,10 +2776,8 @@ namespace Spotter
 					_project.RotationSettings.inertiaTimeToStop * _lastDragSpeed : _project.RotationSettings.inertiaTimeToStop;
 				float maxTime = _project.RotationSettings.inertiaMaxInterval;
 				float lastTime = TotalMilliseconsNow() - _inertiaStartTime;
-				float maxTimeToEndTimeRatio = maxTime;
 				float lastTimeToEndTimeRatio = lastTime / endTime;
-				lastTime = lastTimeToEndTimeRatio;
-				int interval = (int)(maxTimeToEndTimeRatio * lastTimeToEndTimeRatio * lastTime + _dragTimer.Interval);
+				int interval = (int)(maxTime * lastTimeToEndTimeRatio * lastTimeToEndTimeRatio + _dragTimer.Interval);
 				if (interval > maxTime)
 					return -1;
 				return interval;
