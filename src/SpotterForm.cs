@@ -745,17 +745,17 @@ namespace Spotter
 			// Input flips remap the pointer before rotation. flipHorizontalInput negates x, so
 			// drags spin the other way. flipAxis swaps the axes, so vertical movement drives
 			// rotation: with flipAxis, a press at (10, 40) records 40.
-			int _currentMouseX = _project.RotationSettings.flipHorizontalInput ? -e.X : e.X;
-			int _currentMouseY = _project.RotationSettings.flipVerticalInput ? -e.Y : e.Y;
+			int currentMouseX = _project.RotationSettings.flipHorizontalInput ? -e.X : e.X;
+			int currentMouseY = _project.RotationSettings.flipVerticalInput ? -e.Y : e.Y;
 			if (_project.RotationSettings.flipAxis)
 			{
-				int c = _currentMouseX;
-				_currentMouseX = _currentMouseY;
-				_currentMouseY = c;
+				int c = currentMouseX;
+				currentMouseX = currentMouseY;
+				currentMouseY = c;
 			}
 
 			_isMouseDown      = true;
-			_lastMouseXCoord  = _currentMouseXCoord = _currentMouseX;
+			_lastMouseXCoord  = _currentMouseXCoord = currentMouseX;
 			// Baselines for TryInertia's speed measurement.
 			_dragTimeCount = TotalMilliseconsNow();
 			_dragMoveCount = _totalMouseMove;
@@ -883,18 +883,18 @@ namespace Spotter
 			}
 			else
 			{
-				int _currentMouseX = _project.RotationSettings.flipHorizontalInput ? -e.X : e.X;
-				int _currentMouseY = _project.RotationSettings.flipVerticalInput ? -e.Y : e.Y;
+				int currentMouseX = _project.RotationSettings.flipHorizontalInput ? -e.X : e.X;
+				int currentMouseY = _project.RotationSettings.flipVerticalInput ? -e.Y : e.Y;
 				if (_project.RotationSettings.flipAxis)
 				{
-					int c = _currentMouseX;
-					_currentMouseX = _currentMouseY;
-					_currentMouseY = c;
+					int c = currentMouseX;
+					currentMouseX = currentMouseY;
+					currentMouseY = c;
 				}
 				// Rotation itself happens on the drag timer. This only records the position and
 				// adds to the total travel used for inertia.
-				_totalMouseMove += System.Math.Abs(_currentMouseX-_currentMouseXCoord);
-				_currentMouseXCoord = _currentMouseX;
+				_totalMouseMove += System.Math.Abs(currentMouseX-_currentMouseXCoord);
+				_currentMouseXCoord = currentMouseX;
 			}
 
 			// Set cursor appropraitely
