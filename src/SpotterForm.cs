@@ -3089,9 +3089,9 @@ namespace Spotter
 			menuBar.AddItem(mainMenuItem);
 			menuBar.SetSubmenu(mainMenu, mainMenuItem);
 
-			AppKit.NSMenuItem imgMenuItem = new AppKit.NSMenuItem();
+			AppKit.NSMenuItem projectMenuItem = new AppKit.NSMenuItem();
 
-			AppKit.NSMenu imgMenu = new AppKit.NSMenu("Project");
+			AppKit.NSMenu projectMenu = new AppKit.NSMenu("Project");
 			AppKit.NSMenuItem newProjectItem = new AppKit.NSMenuItem("New Project...") { KeyEquivalent = "n" };
 			newProjectItem.Activated += delegate(object sender, System.EventArgs e) {
 				if (_uiSetFolderBtn.Enabled)
@@ -3113,13 +3113,13 @@ namespace Spotter
 					OnCloseBtnClick(sender, e);
 			};
 
-			imgMenu.AddItem(newProjectItem);
-			imgMenu.AddItem(openBtn);
-			imgMenu.AddItem(saveProjBtn);
-			imgMenu.AddItem(closeProjBtn);
+			projectMenu.AddItem(newProjectItem);
+			projectMenu.AddItem(openBtn);
+			projectMenu.AddItem(saveProjBtn);
+			projectMenu.AddItem(closeProjBtn);
 
-			menuBar.AddItem(imgMenuItem);
-			menuBar.SetSubmenu(imgMenu, imgMenuItem);
+			menuBar.AddItem(projectMenuItem);
+			menuBar.SetSubmenu(projectMenu, projectMenuItem);
 
 			AppKit.NSMenuItem publishMenuItem = new AppKit.NSMenuItem();
 
