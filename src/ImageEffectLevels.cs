@@ -23,9 +23,9 @@ namespace Spotter
 
         public ImageEffectLevels()
         {
-            MidPoint = 128;
-            WhitePoint = 255;
-            BlackPoint = 1;
+            MidPoint = DEFMIDPOINT;
+            WhitePoint = DEFWHITEPOINT;
+            BlackPoint = DEFBLACKPOINT;
             Preview = true;
         }
         #endregion

@@ -1086,9 +1086,9 @@ namespace Spotter
         // others. The label updates keep the text matching, and the mid-range factor goes back
         // to the 2.0 those levels give.
         _levelsMidRangeFactor = 2.0f;
-        _uiLevelsBlacksTrack.Value = 1;
-        _uiLevelsMidTrack.Value = 128;
-        _uiLevelsWhitesTrack.Value = 255;
+        _uiLevelsBlacksTrack.Value = ImageEffectLevels.DEFBLACKPOINT;
+        _uiLevelsMidTrack.Value = ImageEffectLevels.DEFMIDPOINT;
+        _uiLevelsWhitesTrack.Value = ImageEffectLevels.DEFWHITEPOINT;
         UpdateLabelText(_uiLevelsBlacksLbl, _uiLevelsBlacksTrack.Value, false);
         UpdateLabelText(_uiLevelsMidLbl, _uiLevelsMidTrack.Value, false);
         UpdateLabelText(_uiLevelsWhitesLbl, _uiLevelsWhitesTrack.Value, false);
