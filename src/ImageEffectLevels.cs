@@ -163,7 +163,7 @@ namespace Spotter
             for (int y = 0; y < data.Height; y++)
             {
                 // get the located row
-                var row = (byte*)((byte*)data.Scan0 + (y * data.Stride));
+                var row = (byte*)data.Scan0 + (y * data.Stride);
                 for (int x = 0; x < data.Width; x++)
                 {
                     // repeat for each colour component

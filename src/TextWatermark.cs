@@ -232,7 +232,7 @@ namespace Spotter
             // Colors are stored as ARGB integers.
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "borderColor", BorderColor.ToArgb());
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "text", Text);
-            XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "color", (int)Color.ToArgb());
+            XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "color", Color.ToArgb());
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "blur", Blur);
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "fontFamily", Font.FontFamily.Name);
             XmlHelpers.ParamToXmlElement(xmlDocument, xmlParent, "fontSize", Font.Size);
