@@ -450,7 +450,7 @@ namespace Spotter
             IsComplete = true;
             foreach (XElement handleItem in xmlParent.Descendants("handleItem"))
             {
-                this._imageHangles.Add(handleItem.Value.ToString());
+                this._imageHangles.Add(handleItem.Value);
             }
 
             foreach (XElement vertexItem in xmlParent.Descendants("vertexItem"))

@@ -276,7 +276,7 @@ namespace Spotter
         return;
       }
 
-      string srcImagePath = _uiOpenFileDialog.FileName.ToString();
+      string srcImagePath = _uiOpenFileDialog.FileName;
       try
       {
         // Both apply-to-all flags are cleared before the copy, so they are also left cleared if
