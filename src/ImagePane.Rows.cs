@@ -717,19 +717,19 @@ namespace Spotter
         {
             var movingItem = _uiListView.Items[movingIdx];
             var replaceItem = _uiListView.Items[replaceIdx];
-            var temporary1 = new ListViewItem();
-            var temporary2 = new ListViewItem();
-            temporary1.ImageIndex = replaceItem.ImageIndex;
-            temporary1.Text = replaceItem.Text;
-            temporary2.ImageIndex = movingItem.ImageIndex;
-            temporary2.Text = movingItem.Text;
+            var replaceCopy = new ListViewItem();
+            var movingCopy = new ListViewItem();
+            replaceCopy.ImageIndex = replaceItem.ImageIndex;
+            replaceCopy.Text = replaceItem.Text;
+            movingCopy.ImageIndex = movingItem.ImageIndex;
+            movingCopy.Text = movingItem.Text;
             // Moving up (4, 3) leaves the copy of item 3 at 4 and the copy of item 4 at 3. Moving
             // down (4, 5) leaves the copy of 5 at 4 and the copy of 4 at 5.
-            _uiListView.Items.Insert(movingIdx, temporary1);
+            _uiListView.Items.Insert(movingIdx, replaceCopy);
             _uiListView.Items.Remove(movingItem);
-            _uiListView.Items.Insert(replaceIdx, temporary2);
+            _uiListView.Items.Insert(replaceIdx, movingCopy);
             _uiListView.Items.Remove(replaceItem);
-            temporary2.Selected = true;
+            movingCopy.Selected = true;
         }
 
         /// <summary>
