@@ -591,15 +591,15 @@ namespace Spotter
             foreach (XElement el in xmlParent.Descendants("figureItem"))
             {
                 // create image path: but this allows for polymorphism
-                var m_type = XmlHelpers.XmlElementToString(el, "type", string.Empty, out elem);
+                var figureTypeName = XmlHelpers.XmlElementToString(el, "type", string.Empty, out elem);
                 // The type name comes from the file and must resolve in this assembly; the true
                 // argument makes an unknown name throw rather than return null.
-                Type figureType = Assembly.GetExecutingAssembly().GetType(m_type, true);
+                Type figureType = Assembly.GetExecutingAssembly().GetType(figureTypeName, true);
                 // Only types that are both figures and persistable get instantiated. This keeps a
                 // project file from creating an arbitrary type.
                 if (!typeof(ImageEffectPathFigure).IsAssignableFrom(figureType) || !typeof(IXmlPersist).IsAssignableFrom(figureType))
                 {
-                    throw new TypeLoadException("Unsupported figure type: " + m_type);
+                    throw new TypeLoadException("Unsupported figure type: " + figureTypeName);
                 }
                 // The figure type needs a public parameterless constructor for Activator to build
                 // it.
