@@ -52,16 +52,16 @@ namespace Spotter
         return null;
       // Only the corner is translated and the size is kept, so the mapping is expected to change
       // only the offset and not the scale.
-      PointF flipped = _coordSystem.TranslatePointToReal(new PointF(adjustableRegionFrameInfo.Bounds.X, adjustableRegionFrameInfo.Bounds.Y));
-      adjustableRegionFrameInfo.Bounds = new RectangleF(flipped, new SizeF(adjustableRegionFrameInfo.Bounds.Width, adjustableRegionFrameInfo.Bounds.Height));
+      PointF realCorner = _coordSystem.TranslatePointToReal(new PointF(adjustableRegionFrameInfo.Bounds.X, adjustableRegionFrameInfo.Bounds.Y));
+      adjustableRegionFrameInfo.Bounds = new RectangleF(realCorner, new SizeF(adjustableRegionFrameInfo.Bounds.Width, adjustableRegionFrameInfo.Bounds.Height));
 
       foreach (PointF point in thisFigure.GetOutlinePoints())
       {
-        PointF flippedPoint = _coordSystem.TranslatePointToReal(point);
+        PointF realPoint = _coordSystem.TranslatePointToReal(point);
 
         // Points are stored relative to the translated bounds corner, so a point at the corner
         // becomes (0, 0).
-        adjustableRegionFrameInfo.Points.Add(new PointF((flippedPoint.X - adjustableRegionFrameInfo.Bounds.X), (flippedPoint.Y - adjustableRegionFrameInfo.Bounds.Y)));
+        adjustableRegionFrameInfo.Points.Add(new PointF((realPoint.X - adjustableRegionFrameInfo.Bounds.X), (realPoint.Y - adjustableRegionFrameInfo.Bounds.Y)));
       }
 
       return adjustableRegionFrameInfo;
