@@ -772,7 +772,7 @@ namespace Spotter
 			this._uiImportPathEdit.Size = new System.Drawing.Size(460, 20);
 			this._uiImportPathEdit.TabIndex = 6;
 			this._uiImportPathEdit.AutoSize = false;
-			this._uiSrcBrowseBtn.Image = ((System.Drawing.Image)(Properties.Resources.folder_horizontal));
+			this._uiSrcBrowseBtn.Image = Properties.Resources.folder_horizontal;
 			this._uiSrcBrowseBtn.Location = new System.Drawing.Point(486, 141);
 			this._uiSrcBrowseBtn.Name = "_uiSrcBrowseBtn";
 			this._uiSrcBrowseBtn.Size = new System.Drawing.Size(26, 22);
@@ -810,7 +810,7 @@ namespace Spotter
 			this.label4.Size = new System.Drawing.Size(330, 13);
 			this.label4.TabIndex = 2;
 			this.label4.Text = "Select location on your disk where new project folder will be created:";
-			this._uiDestBrowseBtn.Image = ((System.Drawing.Image)(Properties.Resources.folder_horizontal));
+			this._uiDestBrowseBtn.Image = Properties.Resources.folder_horizontal;
 			this._uiDestBrowseBtn.Location = new System.Drawing.Point(486, 87);
 			this._uiDestBrowseBtn.Name = "_uiDestBrowseBtn";
 			this._uiDestBrowseBtn.Size = new System.Drawing.Size(26, 22);
@@ -878,7 +878,7 @@ namespace Spotter
 			this.group10.TabIndex = 0;
 			this.group10.TabStop = false;
 			this._uiClearCopyBtn.Enabled = false;
-			this._uiClearCopyBtn.Image = ((System.Drawing.Image)(Properties.Resources.minus_circle));
+			this._uiClearCopyBtn.Image = Properties.Resources.minus_circle;
 			this._uiClearCopyBtn.Location = new System.Drawing.Point(411, 59);
 			this._uiClearCopyBtn.Name = "_uiClearCopyBtn";
 			this._uiClearCopyBtn.Size = new System.Drawing.Size(26, 22);
@@ -901,7 +901,7 @@ namespace Spotter
 			this._uiIntegrationCombo.Name = "_uiIntegrationCombo";
 			this._uiIntegrationCombo.Size = new System.Drawing.Size(139, 21);
 			this._uiIntegrationCombo.TabIndex = 11;
-			this._uiClearRenameBtn.Image = ((System.Drawing.Image)(Properties.Resources.minus_circle));
+			this._uiClearRenameBtn.Image = Properties.Resources.minus_circle;
 			this._uiClearRenameBtn.Location = new System.Drawing.Point(443, 94);
 			this._uiClearRenameBtn.Name = "_uiClearRenameBtn";
 			this._uiClearRenameBtn.Size = new System.Drawing.Size(26, 22);
@@ -919,7 +919,7 @@ namespace Spotter
 			this._uiRenameImageEdit.Size = new System.Drawing.Size(294, 20);
 			this._uiRenameImageEdit.TabIndex = 6;
 			this._uiRenameImageEdit.AutoSize = false;
-			this._uiExistingProjBtn.Image = ((System.Drawing.Image)(Properties.Resources.folder_horizontal));
+			this._uiExistingProjBtn.Image = Properties.Resources.folder_horizontal;
 			this._uiExistingProjBtn.Location = new System.Drawing.Point(443, 59);
 			this._uiExistingProjBtn.Name = "_uiExistingProjBtn";
 			this._uiExistingProjBtn.Size = new System.Drawing.Size(26, 22);
@@ -989,7 +989,7 @@ namespace Spotter
 			this._uiAdvancedPanel.Visible = false;
 			this._uiPixRiotInfoBtn.Cursor = System.Windows.Forms.Cursors.Hand;
 			this._uiPixRiotInfoBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this._uiPixRiotInfoBtn.Image = ((System.Drawing.Image)(Properties.Resources.information_frame));
+			this._uiPixRiotInfoBtn.Image = Properties.Resources.information_frame;
 			this._uiPixRiotInfoBtn.Location = new System.Drawing.Point(298, 179);
 			this._uiPixRiotInfoBtn.Name = "_uiPixRiotInfoBtn";
 			this._uiPixRiotInfoBtn.Size = new System.Drawing.Size(26, 23);
